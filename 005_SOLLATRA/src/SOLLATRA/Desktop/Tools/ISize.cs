@@ -1,0 +1,9 @@
+namespace SOLLATRA.Desktop.Tools
+{
+    public interface ISize
+    {
+        int Width { get; set; }
+
+        int Height { get; set; }
+    }
+}

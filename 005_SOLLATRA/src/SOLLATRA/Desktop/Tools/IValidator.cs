@@ -1,0 +1,7 @@
+namespace SOLLATRA.Desktop.Tools
+{
+    public interface IValidator
+    {
+        bool ValidateEmailAddress(string input);
+    }
+}
