@@ -1,4 +1,6 @@
 using System.Xml.Serialization;
+using Aspose.Pdf;
+using SOLLATRA.Desktop.DataTransfer.DocumentGeneration;
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.81.0")]
 [System.SerializableAttribute()]

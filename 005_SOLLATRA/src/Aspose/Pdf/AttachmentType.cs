@@ -2,6 +2,7 @@
 
 namespace Aspose.Pdf {
     using System.Xml.Serialization;
+    using SOLLATRA.Desktop.DataTransfer.DocumentGeneration;
     
     
     /// <remarks/>

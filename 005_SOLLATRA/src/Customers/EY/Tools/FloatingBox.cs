@@ -4,7 +4,9 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.Xml;
+using Aspose.Pdf;
 using SOLLATRA.Desktop.DataTransfer.DocumentGeneration;
+using SOLLATRA.Desktop.Tools;
 
 namespace Customers.EY.Tools
 {

@@ -1,6 +1,9 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
+using Aspose.Pdf;
+using Customers.EY.Tools;
+using SOLLATRA.Desktop.DataTransfer.DocumentGeneration;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Xml.Schema;

@@ -1,5 +1,8 @@
 namespace SOLLATRA.Desktop.Tools {
     using System.Xml.Serialization;
+    using Aspose.Pdf;
+    using Customers.EY.Tools;
+    using SOLLATRA.Desktop.DataTransfer.DocumentGeneration;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.81.0")]
     [System.SerializableAttribute()]

@@ -2,6 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;
+using Aspose.Pdf;
+using Customers.EY.Tools;
+using SOLLATRA.Desktop.DataTransfer.DocumentGeneration;
 
 namespace SOLLATRA.Desktop.Tools
 {

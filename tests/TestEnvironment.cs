@@ -1,0 +1,66 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
+
+namespace SOLLATRA.Desktop.Tests
+{
+    /// <summary>
+    /// The program reads its entry assembly (licence-issuer resources, licence path); the test run makes the
+    /// test assembly the entry assembly, and makes one signing certificate in the current user's store "MY".
+    /// </summary>
+    public static class TestEnvironment
+    {
+        private static string _thumbprint;
+
+        public static void Main()
+        {
+        }
+
+        public static void UseTestAssemblyAsEntry()
+        {
+            lock (typeof(TestEnvironment))
+                if (Assembly.GetEntryAssembly() == null)
+                    AppDomain.CurrentDomain.ExecuteAssembly(typeof(TestEnvironment).Assembly.Location);
+        }
+
+        /// <summary>
+        /// Thumbprint of a self-signed non-repudiation certificate with its private key, made with openssl and
+        /// imported with certmgr (Mono cannot read OpenSSL 3's default PFX, hence the legacy algorithms).
+        /// </summary>
+        public static string CertificateThumbprint
+        {
+            get
+            {
+                lock (typeof(TestEnvironment))
+                {
+                    if (_thumbprint != null)
+                        return _thumbprint;
+                    var folder = Path.Combine(Path.GetTempPath(), "sollatra-cert-" + Guid.NewGuid().ToString("N"));
+                    Directory.CreateDirectory(folder);
+                    Run("openssl", "req -x509 -newkey rsa:2048 -nodes -days 30 -subj \"/CN=Test Ondertekenaar/O=Test\" -addext keyUsage=critical,nonRepudiation -keyout key.pem -out cert.pem", folder);
+                    Run("openssl", "pkcs12 -export -in cert.pem -inkey key.pem -out cert.pfx -passout pass:test -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1", folder);
+                    Run("certmgr", "-add -c -p test My cert.pfx", folder);
+                    var certs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "certs");
+                    if (!Directory.Exists(Path.Combine(certs, "MY")))
+                        Run("ln", "-s My MY", certs);
+                    _thumbprint = new X509Certificate2(Path.Combine(folder, "cert.pem")).Thumbprint;
+                    return _thumbprint;
+                }
+            }
+        }
+
+        private static void Run(string program, string arguments, string folder)
+        {
+            var info = new ProcessStartInfo(program, arguments) { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (var process = Process.Start(info))
+            {
+                var output = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
+                process.WaitForExit();
+                if (process.ExitCode != 0)
+                    throw new InvalidOperationException(program + " " + arguments + ": " + output);
+            }
+        }
+    }
+}
