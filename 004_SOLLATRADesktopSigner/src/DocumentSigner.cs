@@ -100,13 +100,13 @@ namespace SOLLATRA.Desktop.Signer
 
                 // Validation data and the document timestamp are only added for Simple signatures,
                 // and after the main signature is saved, since each adds its own revision.
-                if (signatureData.EnableLongTermValidation && signatureData.SignatureType == SignatureType.Simple)
+                if (signatureData.EnableLongTermValidation && signatureData.SignatureType == SignatureType.Signature)
                     await _signatureUpdater.UpdateSignature(signatureData.Stream, certificateStorage);
 
                 // A timestamp also needs a non-empty server address; otherwise it is skipped
                 // without error.
                 if (signatureData.UseTrialTimestamp && !string.IsNullOrEmpty(signatureData.TimestampServer) &&
-                    signatureData.SignatureType == SignatureType.Simple)
+                    signatureData.SignatureType == SignatureType.Signature)
                     await _documentTimestamper.SetDocumentTimeStamp(signatureData.Stream, signatureData.TimestampServer);
             }
         }
@@ -275,7 +275,7 @@ namespace SOLLATRA.Desktop.Signer
             // AllowedChanges and the short SignatureType codes are passed to SecureBlackbox as
             // they are: 1 for Simple, 2 for the other type.
             signatureEntry.AllowedChanges = 2;
-            signatureEntry.SignatureType = (short)(signatureData.SignatureType == SignatureType.Simple ? 1 : 2);
+            signatureEntry.SignatureType = (short)(signatureData.SignatureType == SignatureType.Signature ? 1 : 2);
             signatureEntry.Handler = publicKeyHandler;
             signatureEntry.SigningTime = System.DateTime.UtcNow;
 

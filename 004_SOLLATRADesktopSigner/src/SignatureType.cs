@@ -14,6 +14,10 @@ namespace SOLLATRA.Desktop.Signer
         /// <summary>
         /// Modification detection and prevention signature
         /// </summary>
-        Mdp = 1
+        Mdp = 1,
+        /// <summary>
+        /// No type was chosen: the choice was cancelled
+        /// </summary>
+        None = 2
     }
 }

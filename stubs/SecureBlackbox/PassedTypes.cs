@@ -1,17 +1,11 @@
 // Stand-in for the small SecureBlackbox units whose types the 007/008 wrappers only pass on or hand back,
-// with no call of their own: SBDC, SBTSPClient, SBPKCS7, SBCRLStorage, SBCertValidator, SBPKICommon,
-// SBAlgorithmIdentifier, SBPublicKeyCrypto, SBCustomCrypto, SBSymmetricCrypto, and TName of SBX509.
-// Plain: the types exist without members, and the enums without the values no caller names yet.
+// with no call of their own: SBDC, SBPKCS7, SBPKICommon, SBAlgorithmIdentifier, SBPublicKeyCrypto,
+// SBCustomCrypto, SBSymmetricCrypto, and TName of SBX509. Plain: the types exist without members, and the
+// enums without the values no caller names (the Signer names all 16 of TSBCMSAdvancedSignatureValidity).
 namespace SBDC
 {
     public class TElDCAsyncState { }
     public enum TSBDCAsyncSignMethod { }
-}
-
-namespace SBTSPClient
-{
-    public class TElCustomTSPClient { }
-    public class TElClientTSPInfo { }
 }
 
 namespace SBPKCS7
@@ -19,20 +13,15 @@ namespace SBPKCS7
     public class TElPKCS7Signer { }
 }
 
-namespace SBCRLStorage
-{
-    public class TElMemoryCRLStorage { }
-}
-
-namespace SBCertValidator
-{
-    public class TElX509CertificateValidator { }
-}
-
 namespace SBPKICommon
 {
     public enum TSBCMSSignatureValidity { }
-    public enum TSBCMSAdvancedSignatureValidity { }
+    public enum TSBCMSAdvancedSignatureValidity
+    {
+        casvValid, casvSignatureCorrupted, casvSignerNotFound, casvIncompleteChain, casvBadCountersignature, casvBadTimestamp,
+        casvCertificateExpired, casvCertificateRevoked, casvCertificateCorrupted, casvUntrustedCA, casvRevInfoNotFound,
+        casvTimestampInfoNotFound, casvFailure, casvCertificateMalformed, casvUnknown, casvChainValidationFailed
+    }
 }
 
 namespace SBAlgorithmIdentifier

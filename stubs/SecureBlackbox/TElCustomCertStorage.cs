@@ -1,14 +1,17 @@
 // Stand-in for SecureBlackbox's SBCustomCertStorage unit: TElCustomCertStorage, the base of the certificate
-// storages (TElMemoryCertStorage for the Signer 004, TElPKCS11CertStorage for the 008 wrappers, which call
-// these members through a cast). Written from its callers; plain for now, real work comes with the next issue.
+// storages (TElMemoryCertStorage and TElWinCertStorage for the Signer 004, TElPKCS11CertStorage for the 008
+// wrappers, which call these members through a cast): a list of certificates. Written from its callers.
+using System.Collections.Generic;
 using SBX509;
 
 namespace SBCustomCertStorage
 {
     public class TElCustomCertStorage
     {
-        public virtual void Add(TElX509Certificate X509Certificate, bool CopyPrivateKey) { }
-        public virtual TElX509Certificate GetCertificates(int Index) => default;
-        public virtual void Remove(int Index) { }
+        internal List<TElX509Certificate> Items { get; } = new List<TElX509Certificate>();
+
+        public virtual void Add(TElX509Certificate X509Certificate, bool CopyPrivateKey) => Items.Add(X509Certificate);
+        public virtual TElX509Certificate GetCertificates(int Index) => Items[Index];
+        public virtual void Remove(int Index) => Items.RemoveAt(Index);
     }
 }
