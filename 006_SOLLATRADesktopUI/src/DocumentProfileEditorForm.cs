@@ -672,12 +672,12 @@ namespace SOLLATRA.Desktop.UI
                 }
             }
 
-            documentProfile.Metadata = new List<MetadataField>();
+            documentProfile.Metadata = new List<Profiles.MetadataField>();
             // This includes every row the grid holds, so rows whose cells were rejected in
             // CellValueChanged are still saved. A null cell becomes a null field.
             foreach (var row in grdMetadata.Rows)
             {
-                documentProfile.Metadata.Add(new MetadataField()
+                documentProfile.Metadata.Add(new Profiles.MetadataField()
                 {
                     Namespace = (string)row.Cells[0].Value,
                     Name = (string)row.Cells[1].Value,

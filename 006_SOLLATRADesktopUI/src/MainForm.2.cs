@@ -17,7 +17,6 @@ using SOLLATRA.Desktop.Signer;
 using SOLLATRA.Desktop.Tools;
 using Ninject;
 using NetLicense.Logic.Classes;
-using SecureBlackbox.PDFSigner;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
@@ -294,7 +293,7 @@ namespace SOLLATRA.Desktop.UI
                         {
                             color = Color.Red;
                         }
-                        else if (signaturePicturebox.SignatureValidationDegree == SignatureValidationDegree.Indeterminate)
+                        else if (signaturePicturebox.SignatureValidationDegree == SignatureValidationDegree.Unknown)
                         {
                             color = Color.Chocolate;
                         }
@@ -474,7 +473,7 @@ namespace SOLLATRA.Desktop.UI
                 _stateKeeper.Reset();
             }
 
-            await CreateFields();
+            await LoadSignatureFields();
 
             List<RadListDataItem> pageListItems = new List<RadListDataItem>();
 
@@ -552,97 +551,6 @@ namespace SOLLATRA.Desktop.UI
             validateSignaturesWorker.RunWorkerAsync();
         }
 
-        private async Task CreateFields()
-        {
-            SignatureInformation[] signatureInformations = await this._fieldTypeResolver.GetSignatureInformations(this._activeStream, this._cancellationTokenSource);
-
-            if (signatureInformations == null)
-                return;
-            for (int i = 0; i < signatureInformations.Length; i++)
-            {
-                SignatureInformation information = signatureInformations[i];
-
-                // FieldIndex is the position in the resolver's array, so it matches the index that
-                // the remover and signer receive.
-                information.FieldIndex = i;
-         
-                SignaturePicturebox signaturePictureBox = new SignaturePicturebox
-                {
-                    Signature = information,
-                    Cursor = User32.HandCursor,
-                    DefaultImage = new Button3D(),
-                    TextSignatureProperties = new TextSignatureProperties { FontColor = new FontColor(Color.Black) },
-                    ToolTip = "Dubbelklik om de handtekening te plaatsen."
-                };
-
-                if (signatureInformations[i].IsEmpty)
-                {
-                    signaturePictureBox.Image = Resources.SignatureIcon;
-                    signaturePictureBox.ImageToCenter = true;
-                    signaturePictureBox.ImageScaleMode = ImageScaleMode.Unscaled;
-                }
-                else if (!signaturePictureBox.Signature.IsVisible)
-                {
-                    signaturePictureBox.Image = Resources.SignatureInvisibleIcon;
-                    signaturePictureBox.ImageToCenter = true;
-                    signaturePictureBox.ImageScaleMode = ImageScaleMode.Unscaled;
-                }
-                else if (signatureInformations[i].Image == null)
-                {
-                    signaturePictureBox.ImageToCenter = false;
-                    signaturePictureBox.SignatureText = true;
-
-                    if (info.AppendUsername)
-                    {
-                        signaturePictureBox.Text = information.SignerName;
-                    }
-                    else
-                    {
-                        if (!string.IsNullOrEmpty(TextSignatureProperties.Text))
-                            signaturePictureBox.Text = TextSignatureProperties.Text;
-                    }
-
-                    signaturePictureBox.ImageScaleMode = ImageScaleMode.Zoom;
-                    signaturePictureBox.TextSignatureProperties = TextSignatureProperties;
-                }
-                else
-                {
-                    signaturePictureBox.ImageToCenter = false;
-                    // The stored image is scaled to the field area in PDF points, not in screen
-                    // pixels. The box size below is converted to 110 DPI, so the background is
-                    // drawn Unscaled at the smaller point size.
-                    signaturePictureBox.BackgroundImage = ResizeImage(new MemoryStream(signatureInformations[i].Image), (int)information.Area.Width, (int)information.Area.Height);
-                    signaturePictureBox.ImageScaleMode = ImageScaleMode.Unscaled;
-                }
-
-                // PDF coordinates run from the bottom-left corner and WinForms coordinates from
-                // the top-left, so the bottom edge is subtracted from the page height to get the
-                // top. Edges at 0 are kept at 0 and not converted.
-                signaturePictureBox.Location = new Point((signaturePictureBox.Signature.Area.Left == 0 ?
-                    0 : (int)ConvertTo110Dpi(signaturePictureBox.Signature.Area.Left)),
-                    (signaturePictureBox.Signature.Area.Bottom == 0 ?
-                    0 : (int)ConvertTo110Dpi(pagePictureBox.Size.Height
-                    - (signaturePictureBox.Signature.Area.Bottom))));
-
-                signaturePictureBox.Size = new Size((int)ConvertTo110Dpi(signaturePictureBox.Signature.Area.Width), (int)ConvertTo110Dpi(signaturePictureBox.Signature.Area.Height));
-
-                signaturePictureBox.SizeMode = PictureBoxSizeMode.Normal;
-                signaturePictureBox.Tag = signatureInformations[i].FieldIndex;
-
-                signaturePictureBox.Click += SignatureFieldOnClick;
-
-                // Only empty fields react to a double-click, which starts signing.
-                if (signatureInformations[i].IsEmpty)
-                {
-                    signaturePictureBox.MouseDoubleClick += SignatureFieldOnMouseDoubleClick;
-                }
-
-                pagePictureBox.Controls.Add(signaturePictureBox);
-                _fields.Add(signaturePictureBox);
-                signaturePictureBox.Show();
-            }
-        }
-
         private void LoadSignatureInformation()
         {
             // An empty or missing signature hides the info panel instead of showing stale details.
@@ -676,7 +584,7 @@ namespace SOLLATRA.Desktop.UI
                         lblSubstate.ForeColor = Color.Red;
                         picState.Image = Resources.Invalid;
                     }
-                    else if (signaturePictureBox.SignatureValidationDegree == SignatureValidationDegree.Indeterminate)
+                    else if (signaturePictureBox.SignatureValidationDegree == SignatureValidationDegree.Unknown)
                     {
                         lblSubstate.Text = "De geldigheid is onbekend";
                         lblSubstate.ForeColor = Color.Chocolate;
@@ -714,7 +622,7 @@ namespace SOLLATRA.Desktop.UI
             {
                 case SignatureValidationDegree.Valid:
                     return Resources.valid_small;
-                case SignatureValidationDegree.Indeterminate:
+                case SignatureValidationDegree.Unknown:
                     return Resources.warning_small;
             }
 
@@ -760,7 +668,7 @@ namespace SOLLATRA.Desktop.UI
 
                     _signForm = new SignForm()
                     {
-                        Certify = signatureTypeSelectionForm.SignatureType == SignatureType.Certify
+                        Certify = signatureTypeSelectionForm.SignatureType == SignatureType.Mdp
                     };
 
                     Rectangle area = new Rectangle(signatureBox.Left, signatureBox.Top, signatureBox.Width, signatureBox.Height);
@@ -812,7 +720,7 @@ namespace SOLLATRA.Desktop.UI
                                 Shape = area,
                                 PageId = pageListView.SelectedIndex,
                                 Image = image,
-                                SignatureType = localSignForm.Certify ? SignatureType.Certify : SignatureType.Sign,
+                                SignatureType = localSignForm.Certify ? SignatureType.Mdp : SignatureType.Signature,
                                 Reason = localSignForm.Reason,
                                 Location = localSignForm.SignatureLocation,
                                 Name = localSignForm.SignerName,

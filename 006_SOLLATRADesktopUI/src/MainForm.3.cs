@@ -13,18 +13,16 @@ using System.Windows.Forms;
 using SOLLATRA.Desktop.DataTransfer;
 using SOLLATRA.Desktop.Profiles;
 using SOLLATRA.Desktop.Services.Client;
-using SOLLATRA.Desktop.Services.Client.DigitalServicesMessageService;
 using SOLLATRA.Desktop.Services.Client.DigitalServicesPdfDocumentService;
 using SOLLATRA.Desktop.Signer;
 using SOLLATRA.Desktop.Tools;
-using SOLLATRA.Desktop.UI.Events;
 using NetLicense.Logic.Classes;
 using Telerik.WinControls;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Localization;
 using SBPDFCore;
-using SBPublicKeyCore;
+using Image = System.Drawing.Image;
 
 namespace SOLLATRA.Desktop.UI
 {
@@ -33,7 +31,7 @@ namespace SOLLATRA.Desktop.UI
         private PdfConversionType PdfConversionType()
         {
             var pdfArchiveType = _settingsReader.GetSetting("PdfArchiveType");
-            var pdfType = Tools.PdfConversionType.NoConversion;
+            var pdfType = Tools.PdfConversionType.None;
 
             switch (pdfArchiveType)
             {
@@ -62,13 +60,13 @@ namespace SOLLATRA.Desktop.UI
                     pdfType = Tools.PdfConversionType.PdfX3;
                     break;
                 default:
-                    pdfType = Tools.PdfConversionType.NoConversion;
+                    pdfType = Tools.PdfConversionType.None;
                     break;
             }
 
             return LicenseValidator.AllowedModule(_licensePath, Product, PdfArchive, LicenseCertificate.Certificate) || Debugger.IsAttached
                 ? pdfType
-                : Tools.PdfConversionType.NoConversion;
+                : Tools.PdfConversionType.None;
         }
 
         private void SetDisabled(bool forProfile = false)
@@ -244,7 +242,7 @@ namespace SOLLATRA.Desktop.UI
                                                 PageId = pageListView.SelectedIndex,
                                                 Image = image,
                                                 SignatureType = localSignForm.Certify
-                                                    ? SignatureType.Certification
+                                                    ? SignatureType.Mdp
                                                     : SignatureType.Signature,
                                                 Reason = localSignForm.Reason,
                                                 Location = localSignForm.SignatureLocation,
@@ -302,7 +300,7 @@ namespace SOLLATRA.Desktop.UI
                                     PageId = pageListView.SelectedIndex,
                                     Image = image,
                                     SignatureType = localSignForm.Certify
-                                        ? SignatureType.Certification
+                                        ? SignatureType.Mdp
                                         : SignatureType.Signature,
                                     Reason = localSignForm.Reason,
                                     Location = localSignForm.SignatureLocation,
@@ -794,9 +792,9 @@ namespace SOLLATRA.Desktop.UI
 
         private void CheckUpdate()
         {
-            // The update check runs on a plain thread so it does not block Shown. RunUpdateCheck
+            // The update check runs on a plain thread so it does not block Shown. CheckForUpdates
             // must marshal any UI access itself.
-            var process = new System.Threading.Thread(RunUpdateCheck);
+            var process = new System.Threading.Thread(CheckForUpdates);
             process.Start();
         }
 

@@ -344,7 +344,7 @@ namespace SOLLATRA.Desktop.UI
 
         private void validateSignaturesWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            Action action = ValidateSignatures;
+            Action action = LoadSignaturesInformation;
 
             // The worker only starts the task and returns at once, so the worker reports
             // completion before validation has finished. The token only stops the task if it is

@@ -6,15 +6,10 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Telerik.WinControls.UI;
 using Ninject;
-using SecureBlackbox.PDF;
 using SOLLATRA.Desktop.Profiles;
-using SOLLATRA.Desktop.Profiles.Model;
 using SOLLATRA.Desktop.Tools;
-using SOLLATRA.Desktop.Tools.Model;
 using SOLLATRA.Desktop.Signer;
 using SOLLATRA.Desktop.UI.Properties;
-using SOLLATRA.Desktop.Profiles.Model.Enum;
-using SOLLATRA.Desktop.Profiles.Model.Metadata;
 using Telerik.WinControls.UI.Docking;
 
 namespace SOLLATRA.Desktop.UI
@@ -30,10 +25,10 @@ namespace SOLLATRA.Desktop.UI
             {
                 // The "%d" in the file name pattern stands for the page number of each rendered
                 // thumbnail, at the same size 18 as the single-page case.
-                PdfPageImage.GetImages(pageListView, 18, dynamicAuxArgs.TempFile, _tempPath + this._tempKeyGuid + "_%d.tmp", this._cancellationTokenSource);
+                PdfPageImage.GetImages(pageListView, 18, dynamicAuxArgs.Path, _tempPath + this._tempKeyGuid + "_%d.tmp", this._cancellationTokenSource);
                 return;
             }
-            PdfPageImage.GetImage(dynamicAuxArgs.From, 18, dynamicAuxArgs.TempFile, _tempPath + this._tempKeyGuid + "_" + dynamicAuxArgs.From + ".tmp", this._cancellationTokenSource, pageListView);
+            PdfPageImage.GetImage(dynamicAuxArgs.From, 18, dynamicAuxArgs.Path, _tempPath + this._tempKeyGuid + "_" + dynamicAuxArgs.From + ".tmp", this._cancellationTokenSource, pageListView);
         }
 
         /// <summary>
@@ -47,7 +42,7 @@ namespace SOLLATRA.Desktop.UI
             // The "110" prefix keeps full-size page images apart from 18-size thumbnails of the
             // same page, so neither overwrites the other.
             var fileName = _tempPath + this._tempKeyGuid + "110_" + dynamicAuxArgs.From + ".tmp";
-            PdfPageImage.GetImage(dynamicAuxArgs.From, 110, dynamicAuxArgs.TempFile, fileName, this._cancellationTokenSource, null, pagePictureBox);
+            PdfPageImage.GetImage(dynamicAuxArgs.From, 110, dynamicAuxArgs.Path, fileName, this._cancellationTokenSource, null, pagePictureBox);
         }
 
         private void openFileDialog1_FileOk(object sender, CancelEventArgs e)
@@ -63,9 +58,9 @@ namespace SOLLATRA.Desktop.UI
         {
             var list = this._pdfArchiveConverter.GetFormat(pdfStream);
 
-            // Only PDF/A-2b counts as conforming; any other detected format, including other PDF/A
-            // levels, leaves editing, profiles and metadata disabled.
-            if (list != PdfConversionType.PdfA2B)
+            // A PDF/A-2b document opens read-only, because signing or editing would break its
+            // conformance; any other document can be edited.
+            if (list == Tools.PdfConversionType.PdfA2B)
             {
                 this.DisableEdit();
             }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SOLLATRA.Desktop.DataTransfer;
 using SOLLATRA.Desktop.Profiles;
-using SOLLATRA.Desktop.Services.Client.Contracts;
 using SOLLATRA.Desktop.Tools;
 using Ninject;
 using Telerik.WinControls;

@@ -10,13 +10,10 @@ using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Aspose.Pdf;
-using Aspose.Pdf.Text;
 using SOLLATRA.Desktop.DataTransfer;
 using SOLLATRA.Desktop.Signer;
 using SOLLATRA.Desktop.Tools;
 using Microsoft.Win32;
-using NetLicensing;
-using Org.Mentalis.Security.Cryptography;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.Primitives;
@@ -113,10 +110,10 @@ namespace SOLLATRA.Desktop.UI
                 // validation results arrive.
                 if (!signature.IsEmpty) //Not an empty signature field
                 {
-                    pictureBox.SignatureValidationDegree = SignatureValidationDegree.Processing;
+                    pictureBox.SignatureValidationDegree = SignatureValidationDegree.Init;
                     pictureBox.ValidationMessages = new []
                     {
-                        new ValidationMessageRule {Message = "Handtekening wordt gecontroleerd", State = SignatureValidationDegree.Processing}
+                        new ValidationMessageRule {Message = "Handtekening wordt gecontroleerd", State = SignatureValidationDegree.Init}
                     };
                 }
 

@@ -21,6 +21,7 @@ using Telerik.WinControls;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
+using Image = System.Drawing.Image;
 
 namespace SOLLATRA.Desktop.UI
 {

@@ -169,46 +169,46 @@ namespace SOLLATRA.Desktop.UI
                                              // from the profile are kept unchanged.
                                              switch (documentProfile.Signature.Appearance.Position.FixedPosition)
                                              {
-                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.LeftTop:
+                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.TopLeft:
                                                      top = 0;
                                                      left = 0;
                                                      break;
 
-                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.CenterTop:
+                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.TopCenter:
                                                      top = 0;
                                                      // Integer halves truncate, so centering can be off
                                                      // by one unit; with page width 909 and signature
                                                      // width 200, left is 454 - 100 = 354.
                                                      left = (dimensions.Width / 2) - (width / 2);
                                                      break;
-                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.RightTop:
+                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.TopRight:
                                                      top = 0;
                                                      // Right-aligned placement assumes the signature fits
                                                      // on the page; a signature wider than the page
                                                      // yields a negative left.
                                                      left = dimensions.Width - width;
                                                      break;
-                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.LeftCenter:
+                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.MiddleLeft:
                                                      top = (dimensions.Height / 2) - (height / 2);
                                                      left = 0;
                                                      break;
-                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.CenterCenter:
+                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.MiddleCenter:
                                                      top = (dimensions.Height / 2) - (height / 2);
                                                      left = (dimensions.Width / 2) - (width / 2);
                                                      break;
-                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.RightCenter:
+                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.MiddleRight:
                                                      top = (dimensions.Height / 2) - (height / 2);
                                                      left = dimensions.Width - width;
                                                      break;
-                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.LeftBottom:
+                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.BottomLeft:
                                                      top = dimensions.Height - height;
                                                      left = 0;
                                                      break;
-                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.CenterBottom:
+                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.BottomCenter:
                                                      top = dimensions.Height - height;
                                                      left = (dimensions.Width / 2) - (width / 2);
                                                      break;
-                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.RightBottom:
+                                                 case SOLLATRA.Desktop.Profiles.FixedPosition.BottomRight:
                                                      top = dimensions.Height - height;
                                                      left = dimensions.Width - width;
                                                      break;
@@ -222,7 +222,7 @@ namespace SOLLATRA.Desktop.UI
                                                                  Shape = new Rectangle(left, top, width, height),
                                                                  PageId = pageId,
                                                                  Image = documentProfile.Signature.Appearance.Image.Content,
-                                                                 SignatureType = documentProfile.Signature.Type.Certify ? SignatureType.Certified : SignatureType.Normal,
+                                                                 SignatureType = documentProfile.Signature.Type.Certify ? SignatureType.Mdp : SignatureType.Signature,
                                                                  Reason = documentProfile.Signature.Data.Reason,
                                                                  Location = documentProfile.Signature.Data.Location,
                                                                  Name = documentProfile.Signature.Data.Name,

@@ -3,6 +3,7 @@ namespace SOLLATRA.Desktop.UI.LicenseService {
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="LicenseService.ILicenseService")]
     public interface ILicenseService {
         
         /// <remarks/>
