@@ -57,17 +57,11 @@ namespace SOLLATRA.Desktop.Tests
             kernel.Bind<IKeyHandlerFactory>().To<KeyHandlerFactory>().InSingletonScope();
             kernel.Bind<IPdfMetadataExtractor>().To<PdfMetadataExtractor>().InSingletonScope();
             kernel.Bind<IDocumentDimensionsReader>().To<DocumentDimensionsReader>().InSingletonScope();
-            // The test certificate is self-signed; trusting it lets a good signature validate as valid.
-            using (var root = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
-            {
-                root.Open(OpenFlags.ReadWrite);
-                root.Add(kernel.Get<ICertificateFinder>().GetCertificates(TestEnvironment.CertificateThumbprint).ToX509Certificate2(false));
-            }
             return kernel;
         });
 
         /// <summary>The time-stamping stand-in, started in this process on a free port of 127.0.0.1.</summary>
-        private static readonly Lazy<string> TimestampUrl = new Lazy<string>(() =>
+        internal static readonly Lazy<string> TimestampUrl = new Lazy<string>(() =>
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -335,7 +329,7 @@ namespace SOLLATRA.Desktop.Tests
         }
 
         /// <summary>A4 pages (the third one A5) with a line of text; optionally an empty signature field on page 1.</summary>
-        private static MemoryStream Pdf(int pages = 2, string emptyField = null)
+        internal static MemoryStream Pdf(int pages = 2, string emptyField = null)
         {
             var output = new MemoryStream();
             var document = new Document(PageSize.A4);
@@ -370,7 +364,7 @@ namespace SOLLATRA.Desktop.Tests
         private static MemoryStream Appended(MemoryStream stream) =>
             new MemoryStream(Stamped(stream.ToArray(), stamper => stamper.GetOverContent(1).Rectangle(10, 10, 20, 20), true));
 
-        private static byte[] Png()
+        internal static byte[] Png()
         {
             using (var bitmap = new Bitmap(200, 100))
             using (var graphics = Graphics.FromImage(bitmap))
@@ -383,10 +377,10 @@ namespace SOLLATRA.Desktop.Tests
             }
         }
 
-        private static AcroFields Fields(MemoryStream stream) => new PdfReader(stream.ToArray()).AcroFields;
+        internal static AcroFields Fields(MemoryStream stream) => new PdfReader(stream.ToArray()).AcroFields;
 
         /// <summary>The signature names, after checking that each signature's CMS matches its byte range.</summary>
-        private static IList<string> Verified(AcroFields fields)
+        internal static IList<string> Verified(AcroFields fields)
         {
             var names = fields.GetSignatureNames();
             Assert.All(names, name => Assert.True(fields.VerifySignature(name).Verify(), name));

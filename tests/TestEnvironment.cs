@@ -8,7 +8,7 @@ namespace SOLLATRA.Desktop.Tests
 {
     /// <summary>
     /// The program reads its entry assembly (licence-issuer resources, licence path); the test run makes the
-    /// test assembly the entry assembly, and makes one signing certificate in the current user's store "MY".
+    /// test assembly the entry assembly, and makes one signing certificate in the current user's store "MY", trusted as a root.
     /// </summary>
     public static class TestEnvironment
     {
@@ -45,7 +45,15 @@ namespace SOLLATRA.Desktop.Tests
                     var certs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "certs");
                     if (!Directory.Exists(Path.Combine(certs, "MY")))
                         Run("ln", "-s My MY", certs);
-                    _thumbprint = new X509Certificate2(Path.Combine(folder, "cert.pem")).Thumbprint;
+                    var certificate = new X509Certificate2(Path.Combine(folder, "cert.pem"));
+                    // The certificate is self-signed; trusting it lets a good signature validate as valid.
+                    using (var root = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
+                    {
+                        root.Open(OpenFlags.ReadWrite);
+                        root.Add(certificate);
+                    }
+
+                    _thumbprint = certificate.Thumbprint;
                     return _thumbprint;
                 }
             }

@@ -25,8 +25,12 @@ namespace Aspose.Pdf.Devices
 
         public void Process(Page page, Stream imageStream) => Render(page, _resolution, imageStream, ImageFormat.Png);
 
+        // pdfium is not thread-safe, and the UI renders thumbnails and a page at the same time.
+        private static readonly object Pdfium = new object();
+
         internal static void Render(Page page, Resolution resolution, Stream imageStream, ImageFormat format)
         {
+            lock (Pdfium)
             using (var document = DocLib.Instance.GetDocReader(page.Document.Bytes, new PageDimensions(resolution.X / 72.0)))
             using (var reader = document.GetPageReader(page.Number - 1))
             using (var bitmap = new Bitmap(reader.GetPageWidth(), reader.GetPageHeight(), PixelFormat.Format32bppArgb))

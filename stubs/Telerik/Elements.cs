@@ -113,6 +113,10 @@ namespace Telerik.WinControls
         internal RadItem(ToolStripItem tool)
         {
             Tool = tool;
+            // Mono's finalizer of a control host lays out its strip with fonts already gone; a host of an element that
+            // was never added to a strip is left to the collector without it.
+            if (tool is ToolStripControlHost)
+                GC.SuppressFinalize(tool);
             if (tool != null) tool.Click += (sender, e) => OnClick(e);
         }
 

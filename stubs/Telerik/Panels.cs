@@ -25,7 +25,7 @@ namespace Telerik.WinControls.UI
             Apply();
         }
 
-        public Panel PanelContainer { get; } = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
+        public Panel PanelContainer { get; } = new ScrollablePanelContainer { Dock = DockStyle.Fill, AutoScroll = true };
         public RootRadElement RootElement { get; } = new RootRadElement();
         public Rectangle OwnerBoundsCache { get; set; }
         public string HeaderText { get => _headerText; set { _headerText = value ?? ""; Apply(); } }
@@ -58,7 +58,7 @@ namespace Telerik.WinControls.UI
             bool leftOrUp = (_direction == RadDirection.Left || _direction == RadDirection.Up) != _expanded;
             _header.Text = sideways ? (leftOrUp ? "◀" : "▶") : (leftOrUp ? "▲ " : "▼ ") + _headerText;
             _header.TextAlign = sideways ? ContentAlignment.TopCenter : ContentAlignment.MiddleLeft;
-            PanelContainer.Visible = _expanded;
+            if (!_expanded) PanelContainer.Visible = false;
             if (sideways)
             {
                 _header.Width = 28;
@@ -69,6 +69,8 @@ namespace Telerik.WinControls.UI
                 _header.Height = 21;
                 Height = _expanded ? (OwnerBoundsCache.Height > 21 ? OwnerBoundsCache.Height : 100) : 21;
             }
+            // Shown only once the panel has its size: Mono's scrolling fails on a content area of no width.
+            if (_expanded) PanelContainer.Visible = true;
         }
 
         void ISupportInitialize.BeginInit() { }
@@ -97,6 +99,19 @@ namespace Telerik.WinControls.UI
 
         protected override Point ScrollToControl(Control activeControl) =>
             ScrollsToControl ? base.ScrollToControl(activeControl) : DisplayRectangle.Location;
+
+        // Mono's scroll bars refuse their value while the area is being laid out at a size of nothing; the next
+        // layout sets them right.
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            try
+            {
+                base.OnSizeChanged(e);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+            }
+        }
     }
 
     // Backstage view: the page captions are a list on the left.
