@@ -9,7 +9,8 @@ namespace SOLLATRA.Desktop.UI
     public class LicenseActivator : ILicenseActivator
     {
         /// <summary>
-        /// Calls the licence service at BrandResolver.LicenseService, over TLS when the address is https.
+        /// Calls the licence service at BrandResolver.LicenseService, over TLS when the address is https. The call is
+        /// the plain one on a pool thread: Mono's WCF client has no task-based operations (ValidateLicenseAsync fails).
         /// </summary>
         public async Task<bool> ActivateLicense(string hash, string usageType)
         {
@@ -17,7 +18,7 @@ namespace SOLLATRA.Desktop.UI
             var binding = new BasicHttpBinding(address.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
             using (var client = new LicenseServiceClient(binding, address))
             {
-                return await client.ValidateLicenseAsync(hash, usageType);
+                return await Task.Run(() => client.ValidateLicense(hash, usageType));
             }
         }
     }

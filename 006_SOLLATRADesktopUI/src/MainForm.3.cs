@@ -336,7 +336,9 @@ namespace SOLLATRA.Desktop.UI
                                         {
                                             // The headers set below only apply inside this
                                             // operation context, so they must be added before
-                                            // SendDocumentAsync is called.
+                                            // SendDocument is called. Mono's WCF client has no
+                                            // task-based operations (SendDocumentAsync sends and
+                                            // returns null), so the call is the plain one.
                                             using (new OperationContextScope(pdfDocumentServiceClient.InnerChannel))
                                             {
                                                 // Sign leaves the stream at its end, so it must be
@@ -347,7 +349,7 @@ namespace SOLLATRA.Desktop.UI
                                                 SetGetDigitalServicesPdfDocumentServiceClientHeader("MessageId", DigitalServices.MessageId);
                                                 SetGetDigitalServicesPdfDocumentServiceClientHeader("Length", _activeStream.Length);
 
-                                                await pdfDocumentServiceClient.SendDocumentAsync(_activeStream);
+                                                pdfDocumentServiceClient.SendDocument(_activeStream);
 
                                                 RadMessageBox.Show(this,
                                                     "Het document is ondertekend en verzonden naar het portaal. De applicatie wordt nu afgesloten.",

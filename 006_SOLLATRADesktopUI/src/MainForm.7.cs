@@ -36,7 +36,7 @@ namespace SOLLATRA.Desktop.UI
                 // also enables the check, so "True" does not.
                 if (string.IsNullOrEmpty(allowUpdateCheck) || allowUpdateCheck.Equals(bool.TrueString.ToLower()))
                 {
-                    var downloadBaseUrl = BrandResolver.Name == "ZalmeVel" ? "https://downloads.example/signer" : "https://downloads.example/signer-partner";
+                    var downloadBaseUrl = System.Configuration.ConfigurationManager.AppSettings["DownloadBaseUrl"] ?? (BrandResolver.Name == "ZalmeVel" ? "https://downloads.example/signer" : "https://downloads.example/signer-partner");
                     using (var client = new HttpClient())
                     {
                         var item = new

@@ -217,7 +217,8 @@ namespace SOLLATRA.Desktop.UI
             {
                 using (var httpClient = new HttpClient())
                 {
-                    var versionString = await httpClient.GetStringAsync("https://updates.example/Download/Version.txt");
+                    var updateBaseUrl = System.Configuration.ConfigurationManager.AppSettings["UpdateBaseUrl"] ?? "https://updates.example";
+                    var versionString = await httpClient.GetStringAsync($"{updateBaseUrl}/Download/Version.txt");
                     var version = new Version(versionString);
                     var currentVersion = new Version(ProductVersion);
                     if (version <= currentVersion)
@@ -225,7 +226,7 @@ namespace SOLLATRA.Desktop.UI
                         RadMessageBox.Show(this, "Er is geen update beschikbaar", "Update", System.Windows.Forms.MessageBoxButtons.OK, RadMessageIcon.Info);
                         return;
                     }
-                    var downloadLink = $"https://updates.example/Download/{version}/Setup.exe";
+                    var downloadLink = $"{updateBaseUrl}/Download/{version}/Setup.exe";
                     // Queued with BeginInvoke so the modal update dialog opens after this handler
                     // returns and the HttpClient is disposed.
                     BeginInvoke(new Action(() =>
