@@ -349,7 +349,7 @@ namespace SOLLATRA.Desktop.UI
                                                 SetGetDigitalServicesPdfDocumentServiceClientHeader("MessageId", DigitalServices.MessageId);
                                                 SetGetDigitalServicesPdfDocumentServiceClientHeader("Length", _activeStream.Length);
 
-                                                pdfDocumentServiceClient.SendDocument(_activeStream);
+                                                WithoutSynchronizationContext(() => pdfDocumentServiceClient.SendDocument(_activeStream));
 
                                                 RadMessageBox.Show(this,
                                                     "Het document is ondertekend en verzonden naar het portaal. De applicatie wordt nu afgesloten.",

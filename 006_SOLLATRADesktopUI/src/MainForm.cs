@@ -437,7 +437,8 @@ namespace SOLLATRA.Desktop.UI
                     using (var scope = new OperationContextScope(digitalServicesPdfDocumentService.InnerChannel))
                     {
                         SetGetDigitalServicesPdfDocumentServiceClientHeader("DocumentId", DigitalServices.DocumentId);
-                        var pdfDocumentStream = digitalServicesPdfDocumentService.GetDocument();
+                        Stream pdfDocumentStream = null;
+                        WithoutSynchronizationContext(() => pdfDocumentStream = digitalServicesPdfDocumentService.GetDocument());
                         using (var fileStream = new FileStream(outputFile, FileMode.Create))
                         {
                             // The copy finishes and the file is closed before OpenSelected reads
@@ -484,7 +485,7 @@ namespace SOLLATRA.Desktop.UI
                                 SetGetDigitalServicesPdfDocumentServiceClientHeader("MessageId", DigitalServices.MessageId);
                                 // The returned token replaces the stored one, so the next tick and
                                 // any later client use it as both header and password.
-                                DigitalServices.Token = digitalServicesPdfDocumentService.SessionHeartBeat();
+                                WithoutSynchronizationContext(() => DigitalServices.Token = digitalServicesPdfDocumentService.SessionHeartBeat());
                             }
                         }
                     }
@@ -503,6 +504,24 @@ namespace SOLLATRA.Desktop.UI
         {
             // All custom headers share one namespace, which the service must expect.
             OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader(name, "urn:zalmevel:ws:messageheaders", value));
+        }
+
+        /// <summary>
+        /// Runs a portal call on the UI thread without its synchronization context: Mono's HttpWebRequest resumes on the
+        /// calling thread's context, so a blocking call there would wait for itself until it times out.
+        /// </summary>
+        private static void WithoutSynchronizationContext(Action call)
+        {
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                call();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace PortalServer
                     try
                     {
                         var envelope = XDocument.Load(context.Request.InputStream).Root;
-                        Func<string, string> header = name => (string)envelope.Element(Soap + "Header")?.Element(Headers + name);
+                        Func<string, string> header = key => (string)envelope.Element(Soap + "Header")?.Element(Headers + key);
                         var request = envelope.Element(Soap + "Body").Elements().First();
                         var operation = context.Request.Headers["SOAPAction"].Trim('"').Split('/').Last();
                         object result = null;
