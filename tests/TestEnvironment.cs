@@ -14,8 +14,11 @@ namespace SOLLATRA.Desktop.Tests
     {
         private static string _thumbprint;
 
-        public static void Main()
+        /// <summary>With arguments, a start of the program in a process of its own (StartsAndServicesTests.RunProgram).</summary>
+        public static void Main(string[] arguments)
         {
+            if (arguments?.Length > 0)
+                StartsAndServicesTests.Child(arguments);
         }
 
         public static void UseTestAssemblyAsEntry()
