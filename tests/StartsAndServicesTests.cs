@@ -128,7 +128,7 @@ namespace SOLLATRA.Desktop.Tests
         /// (RegisterValidation) of a MainForm from BindingModule, behind the licence check. Each dialog is written out
         /// ("MessageForm: text") and answered No, which closes a message box of one button too.
         /// </summary>
-        public static void Child(string[] arguments)
+        internal static void Child(string[] arguments)
         {
             var answered = new HashSet<Form>();
             var timer = new Timer { Interval = 100 };
