@@ -316,7 +316,7 @@ namespace SOLLATRA.Desktop.Tests
             Assert.Equal(before, stream.ToArray());
         }
 
-        private static async Task<MemoryStream> Signed(Action<SignatureData> change = null, MemoryStream pdf = null)
+        internal static async Task<MemoryStream> Signed(Action<SignatureData> change = null, MemoryStream pdf = null)
         {
             var data = new SignatureData
             {

@@ -100,13 +100,19 @@ namespace Telerik.WinControls.UI
         protected override Point ScrollToControl(Control activeControl) =>
             ScrollsToControl ? base.ScrollToControl(activeControl) : DisplayRectangle.Location;
 
-        // Mono's scroll bars refuse their value while the area is being laid out at a size of nothing; the next
+        // Mono's scroll bars refuse their value while the area is laid out or hidden at a size of nothing; the next
         // layout sets them right.
-        protected override void OnSizeChanged(EventArgs e)
+        protected override void OnSizeChanged(EventArgs e) => IgnoreScrollRange(() => base.OnSizeChanged(e));
+
+        protected override void OnVisibleChanged(EventArgs e) => IgnoreScrollRange(() => base.OnVisibleChanged(e));
+
+        protected override void OnLayout(LayoutEventArgs levent) => IgnoreScrollRange(() => base.OnLayout(levent));
+
+        private static void IgnoreScrollRange(Action action)
         {
             try
             {
-                base.OnSizeChanged(e);
+                action();
             }
             catch (ArgumentOutOfRangeException)
             {
