@@ -227,9 +227,7 @@ namespace SOLLATRA.Desktop.Tests
         /// <summary>Signs invisibly with DocumentSigner and checks that the one signature verifies and covers the whole document.</summary>
         private static async Task<MemoryStream> Signed(PdfConversionType conversionType, IMetadata metadata)
         {
-            var signer = new DocumentSigner(new DocumentTimestamper(), new ImageResizer(), new MaskImageGenerator(), new PdfArchiveConverter(),
-                new SignatureUpdater(), new SignerInitiator(), new FontMetrics(), new CertificateFinder(), new FontCreator(), new Converter(),
-                new KeyHandlerFactory(), new PdfMetadataExtractor());
+            var signer = Ninject.ResolutionExtensions.Get<IDocumentSigner>(SOLLATRA.Desktop.UI.BindingModule.CurrentKernel);
             var data = new SignatureData
             {
                 ThumbPrint = TestEnvironment.CertificateThumbprint, Stream = Pdf(), Reason = "Akkoord", Location = "Utrecht", Name = "Test Ondertekenaar",

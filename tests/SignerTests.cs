@@ -35,30 +35,7 @@ namespace SOLLATRA.Desktop.Tests
     {
         private const string Reason = "Akkoord", Location = "Utrecht", Signer = "Test Ondertekenaar";
 
-        private static readonly Lazy<IKernel> Kernel = new Lazy<IKernel>(() =>
-        {
-            var kernel = new StandardKernel();
-            kernel.Bind<IDocumentSigner>().To<DocumentSigner>().InSingletonScope();
-            kernel.Bind<IDocumentValidator>().To<DocumentValidator>().InSingletonScope();
-            kernel.Bind<IImageResizer>().To<ImageResizer>().InSingletonScope();
-            kernel.Bind<IPdfArchiveConverter>().To<PdfArchiveConverter>().InSingletonScope();
-            kernel.Bind<IDocumentPageCounter>().To<DocumentPageCounter>().InSingletonScope();
-            kernel.Bind<IFieldExtractor>().To<FieldExtractor>().InSingletonScope();
-            kernel.Bind<IFieldRemover>().To<FieldRemover>().InSingletonScope();
-            kernel.Bind<IEmptySignatureFieldInserter>().To<EmptySignatureFieldInserter>().InSingletonScope();
-            kernel.Bind<IDocumentTimestamper>().To<DocumentTimestamper>().InSingletonScope();
-            kernel.Bind<IMaskImageGenerator>().To<MaskImageGenerator>().InSingletonScope();
-            kernel.Bind<ISignatureUpdater>().To<SignatureUpdater>().InSingletonScope();
-            kernel.Bind<ISignerInitiator>().To<SignerInitiator>().InSingletonScope();
-            kernel.Bind<IFontMetrics>().To<FontMetrics>().InSingletonScope();
-            kernel.Bind<ICertificateFinder>().To<CertificateFinder>().InSingletonScope();
-            kernel.Bind<IFontCreator>().To<FontCreator>().InSingletonScope();
-            kernel.Bind<IConverter>().To<Converter>().InSingletonScope();
-            kernel.Bind<IKeyHandlerFactory>().To<KeyHandlerFactory>().InSingletonScope();
-            kernel.Bind<IPdfMetadataExtractor>().To<PdfMetadataExtractor>().InSingletonScope();
-            kernel.Bind<IDocumentDimensionsReader>().To<DocumentDimensionsReader>().InSingletonScope();
-            return kernel;
-        });
+        private static readonly Lazy<IKernel> Kernel = new Lazy<IKernel>(() => SOLLATRA.Desktop.UI.BindingModule.CurrentKernel);
 
         /// <summary>The time-stamping stand-in, started in this process on a free port of 127.0.0.1.</summary>
         internal static readonly Lazy<string> TimestampUrl = new Lazy<string>(() =>
