@@ -85,9 +85,12 @@ namespace SOLLATRA.Desktop.Tests
             UiDriver.Settle();
         }
 
-        private static void Sign(UiDriver ui)
+        /// <summary>Signs invisibly, and answers the message box that follows into the list when one is given.</summary>
+        private static void Sign(UiDriver ui, IList<string> messages = null)
         {
             ui.Answer<SignForm>(form => UiDriver.Press(form, "btnSign"));
+            if (messages != null)
+                ui.AnswerMessage(DialogResult.OK, messages);
             UiDriver.Click(ui.Get<RadToggleButtonElement>("btnSign"));
         }
 
@@ -301,8 +304,7 @@ namespace SOLLATRA.Desktop.Tests
             UiDriver.Pump(() => tokens.Add(portal.Token) && tokens.Count == 3, 20);
 
             var messages = new List<string>();
-            ui.AnswerMessage(DialogResult.OK, messages);
-            Sign(ui);
+            Sign(ui, messages);
             UiDriver.Pump(() => ui.Form.IsDisposed);
             server.Stop();
 
@@ -394,8 +396,10 @@ namespace SOLLATRA.Desktop.Tests
             UpdateForm update = null;
             try
             {
-                ui.Answer<UpdateForm>(form => UiDriver.Press(update = form, "btnPostpone"));
-                ui.AnswerMessage(DialogResult.OK, messages);
+                if (offered)
+                    ui.Answer<UpdateForm>(form => UiDriver.Press(update = form, "btnPostpone"));
+                else
+                    ui.AnswerMessage(DialogResult.OK, messages);
                 settings.Show();
                 UiDriver.Call(settings, "btnCheckForUpdate_Click", settings, EventArgs.Empty);
                 UiDriver.Pump(() => update != null && !update.Visible || messages.Any());
