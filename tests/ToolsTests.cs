@@ -14,6 +14,9 @@ using Xunit;
 
 namespace SOLLATRA.Desktop.Tests
 {
+    // With the UI tests, one at a time: the settings test writes settings.xml as they do, and two threads saving it at
+    // once leave it empty under Mono.
+    [Collection("UI")]
     public class ToolsTests
     {
         [Fact]
