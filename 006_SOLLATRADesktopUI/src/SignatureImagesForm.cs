@@ -70,7 +70,8 @@ namespace SOLLATRA.Desktop.UI
                 try
                 {
                     using (var image = Image.FromFile(dialog.FileName))
-                        image.Save(NewFile(Path.GetFileNameWithoutExtension(dialog.FileName)), ImageFormat.Png);
+                    using (var file = File.Create(NewFile(Path.GetFileNameWithoutExtension(dialog.FileName))))
+                        image.Save(file, ImageFormat.Png);
                 }
                 catch (Exception)
                 {
@@ -119,7 +120,8 @@ namespace SOLLATRA.Desktop.UI
                         graphics.DrawString(properties.Text, drawingFont, brush, 0, 0);
                     }
 
-                    bitmap.Save(file, ImageFormat.Png);
+                    using (var stream = File.Create(file))
+                        bitmap.Save(stream, ImageFormat.Png);
                 }
             }
 
