@@ -558,7 +558,6 @@ namespace SOLLATRA.Desktop.UI
 
         private void LoadDefaultSettings()
         {
-            BindImages();
             var transparentStamps = _settingsReader.GetSetting(IsSignatureImageBackgroundTransparent);
             var stampRenderingActive = _settingsReader.GetSetting(IsSignatureVisible);
 
@@ -570,6 +569,8 @@ namespace SOLLATRA.Desktop.UI
             // ignoring case. Empty or any other value keeps the image visible.
             chkNoImage.Checked = !string.IsNullOrEmpty(stampRenderingActive) &&
                                  stampRenderingActive.ToLower().Equals(bool.FalseString.ToLower());
+            // Bound last, so that without images its forced "no image" is not overwritten.
+            BindImages();
         }
 
         /// <summary>
