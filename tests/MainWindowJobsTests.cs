@@ -120,7 +120,7 @@ namespace SOLLATRA.Desktop.Tests
         private static PdfReader Active(UiDriver ui) => Read(ui.Get<FileStream>("_activeStream"));
 
         /// <summary>Acts on the next window that matches, such as Mono's file dialog, which UiDriver.Answer cannot name.</summary>
-        private static void When(Func<Form, bool> match, Action<Form> act)
+        private static Timer When(Func<Form, bool> match, Action<Form> act)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (sender, args) =>
@@ -132,19 +132,20 @@ namespace SOLLATRA.Desktop.Tests
                 act(form);
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>Acts on the next dialog of the type; unlike UiDriver.Answer, also on one opened from an answer.</summary>
-        private static void When<T>(Action<T> act) where T : Form => When(f => f is T, f => act((T)f));
+        private static Timer When<T>(Action<T> act) where T : Form => When(f => f is T, f => act((T)f));
 
-        private static void Reply(DialogResult result, IList<string> texts = null) => When(f => f.GetType().Name == "MessageForm", f =>
+        private static Timer Reply(DialogResult result, IList<string> texts = null) => When(f => f.GetType().Name == "MessageForm", f =>
         {
             texts?.Add(string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
             f.DialogResult = result;
         });
 
         /// <summary>Answers Mono's open or save dialog with the file, typed into its name box.</summary>
-        private static void ChooseFile(string file) => When(f => f.GetType().Name == "DialogForm", dialog =>
+        private static Timer ChooseFile(string file) => When(f => f.GetType().Name == "DialogForm", dialog =>
         {
             dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
             ((Button)dialog.AcceptButton).PerformClick();
@@ -176,6 +177,7 @@ namespace SOLLATRA.Desktop.Tests
             var form = kernel.Get<MainProfileForm>();
             var closing = Record.Exception(() => form.SignDocument(document, profile));
             Assert.True(form.IsDisposed && closing?.InnerException is InvalidOperationException, closing?.ToString());
+            UiDriver.Settle(100);
             return form;
         }
 
@@ -586,23 +588,26 @@ namespace SOLLATRA.Desktop.Tests
         });
 
         [Fact]
-        public void HelpOpensFromF1AndTheButtonAndEscLeavesPlacement() => UiDriver.Run(ui =>
+        public void HelpOpensFromF1AndTheHelpButton() => UiDriver.Run(ui =>
         {
-            bool Key(Keys key) => (bool)typeof(MainForm).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(ui.Form, new object[] { Message.Create(ui.Form.Handle, 0x100, (IntPtr)key, IntPtr.Zero), key });
-            var helps = 0;
+            var helps = new List<int>();
+            ui.Start();
+            ui.Answer<PdfViewer>(viewer => { helps.Add(viewer.Width); viewer.Close(); });
+            ui.Call("ProcessCmdKey", new Message(), Keys.F1);
+            ui.Answer<PdfViewer>(viewer => { helps.Add(viewer.Width); viewer.Close(); });
+            ui.Call("HelpButtonOnClick", null, EventArgs.Empty);
+            Assert.Equal(new[] { 800, 800 }, helps);
+        });
+
+        [Fact]
+        public void EscLeavesPlacementMode() => UiDriver.Run(ui =>
+        {
             User();
             ui.Start();
-            ui.Answer<PdfViewer>(viewer => { helps++; viewer.Close(); });
-            Key(Keys.F1);
-            ui.Answer<PdfViewer>(viewer => { helps++; viewer.Close(); });
-            ui.Call("HelpButtonOnClick", null, EventArgs.Empty);
-            Assert.Equal(2, helps);
-
             Open(ui, PdfFile());
             Place(ui);
             Assert.Equal(ElementVisibility.Visible, ui.Get<RibbonTab>("tabPosition").Visibility);
-            Key(Keys.Escape);
+            ui.Call("ProcessCmdKey", new Message(), Keys.Escape);
             Assert.Equal(ElementVisibility.Collapsed, ui.Get<RibbonTab>("tabPosition").Visibility);
             Assert.False(ui.Get<ResizablePanel>("_resizablePanel").Visible);
             Assert.Equal(Telerik.WinControls.Enumerations.ToggleState.Off, ui.Get<RadToggleButtonElement>("btnSign").ToggleState);
@@ -625,9 +630,8 @@ namespace SOLLATRA.Desktop.Tests
             ui.Call("ShowStartUpWizard");
             Assert.Equal(new[] { "Jan de Vries", "Utrecht", TestEnvironment.CertificateThumbprint, "false" },
                 new[] { "Name", "Location", "DefaultIdentityThumbprint", "ShowStartUpWizard" }.Select(Settings.GetSetting));
-            ui.Answer<StartUpWizard>(wizard => { shown++; wizard.Close(); });
-            ui.Call("ShowStartUpWizard");
-            UiDriver.Settle(300);
+            using (When<StartUpWizard>(wizard => { shown++; wizard.Close(); }))
+                ui.Call("ShowStartUpWizard");
             Assert.Equal(1, shown);
         });
 
@@ -660,13 +664,12 @@ namespace SOLLATRA.Desktop.Tests
             ui.Start();
             Open(ui, PdfFile());
             var sign = ui.Get<RadToggleButtonElement>("btnSign");
-            // A second answer stands ready, so that a hint shown again is counted rather than left open.
-            ui.Answer<SignatureDrawingInformationForm>(Decline);
             ui.Answer<SignatureDrawingInformationForm>(Decline);
             UiDriver.Click(sign);
-            UiDriver.Click(sign);
-            UiDriver.Click(sign);
-            UiDriver.Click(sign);
+            // A hint shown again is counted rather than left open.
+            using (When<SignatureDrawingInformationForm>(Decline))
+                for (var click = 0; click < 3; click++)
+                    UiDriver.Click(sign);
 
             Settings.SetSetting("IsSignatureVisible", false);
             ui.Answer<SignatureDrawingInformationFormInvisible>(Decline);
