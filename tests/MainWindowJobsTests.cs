@@ -145,7 +145,7 @@ namespace SOLLATRA.Desktop.Tests
         });
 
         /// <summary>Answers Mono's open or save dialog with the file, typed into its name box.</summary>
-        private static Timer ChooseFile(string file) => When(f => f.GetType().Name == "DialogForm", dialog =>
+        private static Timer ChooseFile(string file) => When(UiDriver.IsSettledFileDialog, dialog =>
         {
             dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
             ((Button)dialog.AcceptButton).PerformClick();
