@@ -27,37 +27,26 @@ namespace LicenseServer
         /// <summary>Listens on http://127.0.0.1:port/ until the returned listener is stopped.</summary>
         public static HttpListener Start(int port, TextWriter log)
         {
-            var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
-            new Thread(() =>
+            return Stubs.Listener.Start(port, context =>
             {
-                while (listener.IsListening)
+                try
                 {
-                    HttpListenerContext context;
-                    try { context = listener.GetContext(); }
-                    catch { return; }
-                    try
-                    {
-                        var request = XDocument.Load(context.Request.InputStream).Root.Element(Soap + "Body").Elements().First();
-                        lock (log)
-                            log.WriteLine(request.Name.LocalName + " " + string.Join(" ", request.Elements().Select(e => e.Value)) + ": false");
-                        var reply = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "s", Soap), new XElement(Soap + "Body",
-                            new XElement(request.Name + "Response", new XElement(request.Name + "Result", false))));
-                        var bytes = Encoding.UTF8.GetBytes(reply.ToString(SaveOptions.DisableFormatting));
-                        context.Response.ContentType = "text/xml; charset=utf-8";
-                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    }
-                    catch (Exception e)
-                    {
-                        lock (log)
-                            log.WriteLine("Fout: " + e.Message);
-                        context.Response.StatusCode = 400;
-                    }
-                    context.Response.Close();
+                    var request = XDocument.Load(context.Request.InputStream).Root.Element(Soap + "Body").Elements().First();
+                    lock (log)
+                        log.WriteLine(request.Name.LocalName + " " + string.Join(" ", request.Elements().Select(e => e.Value)) + ": false");
+                    var reply = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "s", Soap), new XElement(Soap + "Body",
+                        new XElement(request.Name + "Response", new XElement(request.Name + "Result", false))));
+                    var bytes = Encoding.UTF8.GetBytes(reply.ToString(SaveOptions.DisableFormatting));
+                    context.Response.ContentType = "text/xml; charset=utf-8";
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 }
-            }) { IsBackground = true }.Start();
-            return listener;
+                catch (Exception e)
+                {
+                    lock (log)
+                        log.WriteLine("Fout: " + e.Message);
+                    context.Response.StatusCode = 400;
+                }
+            });
         }
     }
 }

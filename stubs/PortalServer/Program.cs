@@ -36,69 +36,57 @@ namespace PortalServer
         public static HttpListener Start(int port, string folder, TextWriter log)
         {
             var tokens = new Dictionary<string, string>();
-            var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
-            new Thread(() =>
+            return Stubs.Listener.Start(port, context =>
             {
-                while (listener.IsListening)
+                var response = context.Response;
+                if (context.Request.Headers["Authorization"] == null)
                 {
-                    HttpListenerContext context;
-                    try { context = listener.GetContext(); }
-                    catch { return; }
-                    var response = context.Response;
-                    if (context.Request.Headers["Authorization"] == null)
-                    {
-                        response.StatusCode = 401;
-                        response.AddHeader("WWW-Authenticate", "Basic realm=\"PdfDocumentService\"");
-                        response.Close();
-                        continue;
-                    }
-
-                    XElement reply;
-                    try
-                    {
-                        var envelope = XDocument.Load(context.Request.InputStream).Root;
-                        Func<string, string> header = key => (string)envelope.Element(Soap + "Header")?.Element(Headers + key);
-                        var request = envelope.Element(Soap + "Body").Elements().First();
-                        var operation = context.Request.Headers["SOAPAction"].Trim('"').Split('/').Last();
-                        object result = null;
-                        lock (log)
-                            log.WriteLine(operation + " DocumentId=" + header("DocumentId") + " MessageId=" + header("MessageId") + " Token=" + header("Token"));
-                        if (operation == "GetDocument")
-                            result = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(folder, int.Parse(header("DocumentId")) + ".pdf")));
-                        else if (operation == "SessionHeartBeat")
-                            lock (tokens)
-                            {
-                                if (tokens.TryGetValue(header("MessageId"), out var last) && last != header("Token"))
-                                    throw new InvalidOperationException("Onbekend token " + header("Token"));
-                                result = tokens[header("MessageId")] = Guid.NewGuid().ToString("N");
-                            }
-                        else if (operation == "SendDocument")
-                        {
-                            Directory.CreateDirectory(Path.Combine(folder, "received"));
-                            File.WriteAllBytes(Path.Combine(folder, "received", int.Parse(header("DocumentId")) + ".pdf"), Convert.FromBase64String(request.Value));
-                        }
-                        else
-                            throw new InvalidOperationException("Onbekende operatie " + operation);
-                        var name = request.Name.LocalName;
-                        reply = new XElement(Service + (name + "Response"), result == null ? null : new XElement(Service + (name + "Result"), result));
-                    }
-                    catch (Exception e)
-                    {
-                        lock (log)
-                            log.WriteLine("Fout: " + e.Message);
-                        response.StatusCode = 500;
-                        reply = new XElement(Soap + "Fault", new XElement("faultcode", "s:Client"), new XElement("faultstring", e.Message));
-                    }
-
-                    var bytes = Encoding.UTF8.GetBytes(new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "s", Soap), new XElement(Soap + "Body", reply)).ToString(SaveOptions.DisableFormatting));
-                    response.ContentType = "text/xml; charset=utf-8";
-                    response.OutputStream.Write(bytes, 0, bytes.Length);
-                    response.Close();
+                    response.StatusCode = 401;
+                    response.AddHeader("WWW-Authenticate", "Basic realm=\"PdfDocumentService\"");
+                    return;
                 }
-            }) { IsBackground = true }.Start();
-            return listener;
+
+                XElement reply;
+                try
+                {
+                    var envelope = XDocument.Load(context.Request.InputStream).Root;
+                    Func<string, string> header = key => (string)envelope.Element(Soap + "Header")?.Element(Headers + key);
+                    var request = envelope.Element(Soap + "Body").Elements().First();
+                    var operation = context.Request.Headers["SOAPAction"].Trim('"').Split('/').Last();
+                    object result = null;
+                    lock (log)
+                        log.WriteLine(operation + " DocumentId=" + header("DocumentId") + " MessageId=" + header("MessageId") + " Token=" + header("Token"));
+                    if (operation == "GetDocument")
+                        result = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(folder, int.Parse(header("DocumentId")) + ".pdf")));
+                    else if (operation == "SessionHeartBeat")
+                        lock (tokens)
+                        {
+                            if (tokens.TryGetValue(header("MessageId"), out var last) && last != header("Token"))
+                                throw new InvalidOperationException("Onbekend token " + header("Token"));
+                            result = tokens[header("MessageId")] = Guid.NewGuid().ToString("N");
+                        }
+                    else if (operation == "SendDocument")
+                    {
+                        Directory.CreateDirectory(Path.Combine(folder, "received"));
+                        File.WriteAllBytes(Path.Combine(folder, "received", int.Parse(header("DocumentId")) + ".pdf"), Convert.FromBase64String(request.Value));
+                    }
+                    else
+                        throw new InvalidOperationException("Onbekende operatie " + operation);
+                    var name = request.Name.LocalName;
+                    reply = new XElement(Service + (name + "Response"), result == null ? null : new XElement(Service + (name + "Result"), result));
+                }
+                catch (Exception e)
+                {
+                    lock (log)
+                        log.WriteLine("Fout: " + e.Message);
+                    response.StatusCode = 500;
+                    reply = new XElement(Soap + "Fault", new XElement("faultcode", "s:Client"), new XElement("faultstring", e.Message));
+                }
+
+                var bytes = Encoding.UTF8.GetBytes(new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "s", Soap), new XElement(Soap + "Body", reply)).ToString(SaveOptions.DisableFormatting));
+                response.ContentType = "text/xml; charset=utf-8";
+                response.OutputStream.Write(bytes, 0, bytes.Length);
+            });
         }
     }
 }

@@ -46,33 +46,22 @@ namespace TimestampServer
             tokens.SetCertificates(CollectionUtilities.CreateStore(new[] { certificate }));
             var responses = new TimeStampResponseGenerator(tokens, TspAlgorithms.Allowed);
 
-            var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
             long serial = 0;
-            new Thread(() =>
+            return Stubs.Listener.Start(port, context =>
             {
-                while (listener.IsListening)
+                try
                 {
-                    HttpListenerContext context;
-                    try { context = listener.GetContext(); }
-                    catch { return; }
-                    try
-                    {
-                        var request = new TimeStampRequest(context.Request.InputStream);
-                        var response = responses.Generate(request, BigInteger.ValueOf(Interlocked.Increment(ref serial)), DateTime.UtcNow).GetEncoded();
-                        context.Response.ContentType = "application/timestamp-reply";
-                        context.Response.OutputStream.Write(response, 0, response.Length);
-                    }
-                    catch (Exception e)
-                    {
-                        Console.Error.WriteLine(e.Message);
-                        context.Response.StatusCode = 400;
-                    }
-                    context.Response.Close();
+                    var request = new TimeStampRequest(context.Request.InputStream);
+                    var response = responses.Generate(request, BigInteger.ValueOf(Interlocked.Increment(ref serial)), DateTime.UtcNow).GetEncoded();
+                    context.Response.ContentType = "application/timestamp-reply";
+                    context.Response.OutputStream.Write(response, 0, response.Length);
                 }
-            }) { IsBackground = true }.Start();
-            return listener;
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine(e.Message);
+                    context.Response.StatusCode = 400;
+                }
+            });
         }
     }
 }

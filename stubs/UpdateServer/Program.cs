@@ -23,30 +23,19 @@ namespace UpdateServer
         /// <summary>Listens on http://127.0.0.1:port/ until the returned listener is stopped.</summary>
         public static HttpListener Start(int port, string version)
         {
-            var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
-            new Thread(() =>
+            return Stubs.Listener.Start(port, context =>
             {
-                while (listener.IsListening)
+                var path = context.Request.Url.AbsolutePath;
+                var content = path.EndsWith("/Download/Version.txt") ? Encoding.ASCII.GetBytes(version)
+                    : path.EndsWith("/Download/" + version + "/Setup.exe") ? Setup(version) : null;
+                if (content == null)
+                    context.Response.StatusCode = 404;
+                else
                 {
-                    HttpListenerContext context;
-                    try { context = listener.GetContext(); }
-                    catch { return; }
-                    var path = context.Request.Url.AbsolutePath;
-                    var content = path.EndsWith("/Download/Version.txt") ? Encoding.ASCII.GetBytes(version)
-                        : path.EndsWith("/Download/" + version + "/Setup.exe") ? Setup(version) : null;
-                    if (content == null)
-                        context.Response.StatusCode = 404;
-                    else
-                    {
-                        context.Response.ContentLength64 = content.Length;
-                        context.Response.OutputStream.Write(content, 0, content.Length);
-                    }
-                    context.Response.Close();
+                    context.Response.ContentLength64 = content.Length;
+                    context.Response.OutputStream.Write(content, 0, content.Length);
                 }
-            }) { IsBackground = true }.Start();
-            return listener;
+            });
         }
     }
 }
