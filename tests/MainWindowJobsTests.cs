@@ -41,7 +41,7 @@ namespace SOLLATRA.Desktop.Tests
         }
 
         /// <summary>The certificates of the store "MY": in place of the licence-gated listing and Mono's missing selection dialog.</summary>
-        private class StoreLister : ICertificateLister
+        internal class StoreLister : ICertificateLister
         {
             public X509Certificate2 Select(IntPtr windowHandle) => IdentitiesForm.FindIdentity(TestEnvironment.CertificateThumbprint);
 

@@ -8,7 +8,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Security.Cryptography;
-using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Ninject;
 using SOLLATRA.Desktop.DataTransfer;
@@ -208,7 +207,7 @@ namespace SOLLATRA.Desktop.Tests
         public void CommandLineSigningWithAProfileBehindTheLicenceCheck() => UiDriver.Run(ui =>
         {
             var kernel = BindingModule.CurrentKernel;
-            kernel.Rebind<ICertificateLister>().ToConstant(new StoreCertificateLister());
+            kernel.Rebind<ICertificateLister>().ToConstant(new MainWindowJobsTests.StoreLister());
             var form = kernel.Get<MainProfileForm>();
             var document = SignerTests.Pdf();
 
@@ -223,21 +222,6 @@ namespace SOLLATRA.Desktop.Tests
             Assert.Equal(1, (int)fields.GetFieldPositions(name)[0]);
             form.Dispose();
         });
-
-        /// <summary>The test certificate, where the licence-gated CertificateLister lists none.</summary>
-        private class StoreCertificateLister : ICertificateLister
-        {
-            public X509Certificate2 Select(IntPtr windowHandle) => null;
-
-            public bool IsAvailable(string thumbPrint)
-            {
-                using (var store = new X509Store(StoreLocation.CurrentUser))
-                {
-                    store.Open(OpenFlags.ReadOnly);
-                    return store.Certificates.Find(X509FindType.FindByThumbprint, thumbPrint, false).Cast<X509Certificate2>().Any(c => c.HasPrivateKey);
-                }
-            }
-        }
 
         [Fact]
         public void UrlWithLocalPathsRefusesAMissingOutputFolderOrInputFileAndOtherwiseEndsAtTheLicence()
