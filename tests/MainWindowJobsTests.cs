@@ -145,10 +145,10 @@ namespace SOLLATRA.Desktop.Tests
         });
 
         /// <summary>Answers Mono's open or save dialog with the file, typed into its name box.</summary>
-        private static Timer ChooseFile(string file) => When(UiDriver.IsSettledFileDialog, dialog =>
+        private static Timer ChooseFile(string file) => When(UiDriver.IsFileDialog, dialog =>
         {
             dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-            ((Button)dialog.AcceptButton).PerformClick();
+            UiDriver.AcceptFileDialog(dialog);
         });
 
         private static string ProfileFile(Action<DocumentProfile> change)
