@@ -131,7 +131,7 @@ namespace SOLLATRA.Desktop.Tests
             Assert.True(field.Signature.IsEmpty);
             Assert.Contains(field, ui.Form.pagePictureBox.Controls.Cast<Control>());
 
-            ui.AnswerFileDialog(ui.Get<OpenFileDialog>("openFileDialog1"), PdfFile(2));
+            ui.AnswerFileDialog(PdfFile(2));
             Key(ui, Keys.Control | Keys.O);
             UiDriver.Pump(() => ui.Get<int>("_pageCount") == 2 && pages.Items.Count == 2);
             Assert.Empty(Fields(ui));
@@ -175,7 +175,7 @@ namespace SOLLATRA.Desktop.Tests
             Assert.Equal(2, ui.Get<int>("_pageCount"));
 
             var target = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
-            ui.AnswerFileDialog(ui.Get<SaveFileDialog>("saveFileDialog1"), target);
+            ui.AnswerFileDialog(target);
             ui.AnswerMessage(DialogResult.No, questions);
             Key(ui, Keys.Control | Keys.S);
             Assert.Equal(File.ReadAllBytes(source), File.ReadAllBytes(target));

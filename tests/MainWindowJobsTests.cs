@@ -145,11 +145,7 @@ namespace SOLLATRA.Desktop.Tests
         });
 
         /// <summary>Answers Mono's open or save dialog with the file, typed into its name box.</summary>
-        private static Timer ChooseFile(string file) => When(UiDriver.IsFileDialog, dialog =>
-        {
-            dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-            UiDriver.AcceptFileDialog(dialog);
-        });
+        private static Timer ChooseFile(string file) => When(UiDriver.IsSettledFileDialog, dialog => UiDriver.ChooseFile(dialog, file));
 
         private static string ProfileFile(Action<DocumentProfile> change)
         {

@@ -43,20 +43,26 @@ namespace SOLLATRA.Desktop.Tests
                         return _thumbprint;
                     var folder = Path.Combine(Path.GetTempPath(), "sollatra-cert-" + Guid.NewGuid().ToString("N"));
                     Directory.CreateDirectory(folder);
-                    Run("openssl", "req -x509 -newkey rsa:2048 -nodes -days 30 -subj \"/CN=Test Ondertekenaar/O=Test\" -addext keyUsage=critical,nonRepudiation -keyout key.pem -out cert.pem", folder);
-                    Run("openssl", "pkcs12 -export -in cert.pem -inkey key.pem -out cert.pfx -passout pass:test -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1", folder);
                     // certmgr writes the store "My", the program reads "MY": one folder under both names, made before
                     // certmgr runs, as a store that a test opened earlier may have made "MY" (with MONO_IOMAP, a new
                     // file then goes into whichever of two folders the file system lists first).
                     var certs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "certs");
-                    Directory.CreateDirectory(certs);
-                    var present = new DirectoryInfo(certs).GetDirectories().Select(d => d.Name).ToList();
+                    var present = Directory.CreateDirectory(certs).GetDirectories().Select(d => d.Name).ToList();
                     var store = present.Contains("MY") ? "MY" : "My";
                     Directory.CreateDirectory(Path.Combine(certs, store));
                     foreach (var name in new[] { "My", "MY" }.Where(n => n != store && !present.Contains(n)))
                         Run("ln", "-s " + store + " " + name, certs);
-                    Run("certmgr", "-add -c -p test My cert.pfx", folder);
-                    var certificate = new X509Certificate2(Path.Combine(folder, "cert.pem"));
+                    X509Certificate2 certificate;
+                    // Mono cannot use some of the keys that openssl makes (about one in a hundred here); the program then
+                    // finds the certificate without its key, so another one is made.
+                    do
+                    {
+                        Run("openssl", "req -x509 -newkey rsa:2048 -nodes -days 30 -subj \"/CN=Test Ondertekenaar/O=Test\" -addext keyUsage=critical,nonRepudiation -keyout key.pem -out cert.pem", folder);
+                        Run("openssl", "pkcs12 -export -in cert.pem -inkey key.pem -out cert.pfx -passout pass:test -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1", folder);
+                        Run("certmgr", "-add -c -p test My cert.pfx", folder);
+                        certificate = new X509Certificate2(Path.Combine(folder, "cert.pem"));
+                    }
+                    while (SOLLATRA.Desktop.UI.IdentitiesForm.FindIdentity(certificate.Thumbprint) == null);
                     // The certificate is self-signed; trusting it lets a good signature validate as valid.
                     using (var root = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
                     {
