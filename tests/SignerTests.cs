@@ -12,6 +12,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using iTextSharp.text.pdf;
+using iTextSharp.text.pdf.security;
 using Ninject;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.Cms;
@@ -197,6 +198,42 @@ namespace SOLLATRA.Desktop.Tests
         }
 
         [Fact]
+        public async Task ValidatorFindsABasicSignatureInvalidOnceTheDocumentChanged()
+        {
+            X509Certificate2 certificate;
+            using (var store = new X509Store("MY", StoreLocation.CurrentUser))
+            {
+                store.Open(OpenFlags.ReadOnly);
+                certificate = store.Certificates.Find(X509FindType.FindByThumbprint, TestEnvironment.CertificateThumbprint, false)[0];
+            }
+            var signed = new MemoryStream();
+            var stamper = PdfStamper.CreateSignature(new PdfReader(Pdf().ToArray()), signed, '\0', null, true);
+            MakeSignature.SignExternalContainer(stamper.SignatureAppearance, new RsaSha1 { Certificate = certificate }, 8192);
+
+            var untouched = (await Get<IDocumentValidator>().Validate(new MemoryStream(signed.ToArray())))[0];
+            Assert.Equal((SignatureValidationDegree.Valid, "Basis handtekening"), (untouched.SignatureValidationDegree, Messages(untouched).First()));
+            var changed = (await Get<IDocumentValidator>().Validate(Appended(signed)))[0];
+            Assert.Contains("Identiteit ondertekenaar is geldig", Messages(changed));
+            Assert.Equal(SignatureValidationDegree.Invalid, changed.SignatureValidationDegree);
+        }
+
+        /// <summary>A basic (adbe.x509.rsa_sha1) signature: the certificate in /Cert, the RSA-SHA1 signature as an octet string.</summary>
+        private sealed class RsaSha1 : IExternalSignatureContainer
+        {
+            public X509Certificate2 Certificate;
+
+            public void ModifySigningDictionary(PdfDictionary signature)
+            {
+                signature.Put(PdfName.Filter, new PdfName("Adobe.PPKLite"));
+                signature.Put(PdfName.Subfilter, new PdfName("adbe.x509.rsa_sha1"));
+                signature.Put(PdfName.Cert, new PdfString(Certificate.RawData).SetHexWriting(true));
+            }
+
+            public byte[] Sign(Stream data) =>
+                new DerOctetString(Certificate.GetRSAPrivateKey().SignData(data, HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1)).GetEncoded();
+        }
+
+        [Fact]
         public async Task ValidatorFindsATamperedSignatureBroken()
         {
             var bytes = (await Signed()).ToArray();
@@ -254,6 +291,17 @@ namespace SOLLATRA.Desktop.Tests
             var fields = Fields(stream);
             Assert.Equal(first, Verified(fields).Single());
             Assert.True(fields.SignatureCoversWholeDocument(first));
+        }
+
+        [Fact]
+        public async Task SignedVersionExtractorLeavesTheRevisionASignatureSigned()
+        {
+            var stream = await Signed(pdf: await Signed());
+            var first = Fields(stream).GetSignatureNames()[0];
+            await new SignedVersionExtractor().GetSignedVersion(0, stream);
+
+            Assert.Equal(first, Verified(Fields(stream)).Single());
+            Assert.True(Fields(stream).SignatureCoversWholeDocument(first));
         }
 
         [Fact]

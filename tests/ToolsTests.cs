@@ -115,6 +115,7 @@ namespace SOLLATRA.Desktop.Tests
             var fonts = FontLister.PostscriptFonts.ToList();
             Assert.Contains(fonts, p => p.Name == "Times-Roman" && p.FileName == null);
             Assert.Contains(fonts, p => p.WindowsName == "Verdana" && p.FileName == "verdana.ttf");
+            Assert.Equal(fonts.Count, fonts.Select(p => p.Name).Distinct().Count());
             fonts.Clear();
             Assert.NotEmpty(FontLister.PostscriptFonts);
         }

@@ -125,6 +125,8 @@ namespace SOLLATRA.Desktop.Signer
               certIdx = cryptoHandler.Certificates.get_Chains(0);
             if (certIdx != -1)
               ValidateCertificate(cryptoHandler, certIdx, result);
+            if (!docNotModified)
+              result.SignatureValidationDegree = SignatureValidationDegree.Invalid;
           }
           else
           {

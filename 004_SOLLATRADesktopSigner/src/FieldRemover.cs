@@ -31,13 +31,14 @@ namespace SOLLATRA.Desktop.Signer
                 else
                 {
                     var signature = await pdfDocument.GetSignatureEntryAsync(fieldIndex - 1);
-                    // The stream is emptied first so the signed revision fully replaces the old
-                    // content.
+                    // The signed revision is read while the document is open; then the stream is
+                    // emptied so that revision fully replaces the old content.
+                    var signedVersion = new MemoryStream();
+                    await signature.GetSignedVersionAsync(signedVersion);
+                    await pdfDocument.CloseAsync(false); 
                     stream.Position = 0;
                     stream.SetLength(0);
-
-                    await signature.GetSignedVersionAsync(stream);
-                    await pdfDocument.CloseAsync(false); 
+                    signedVersion.WriteTo(stream);
                 }
             }
 

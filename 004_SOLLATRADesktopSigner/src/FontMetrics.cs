@@ -10,8 +10,10 @@ namespace SOLLATRA.Desktop.Signer
             using (var bitmap = new Bitmap(1, 1))
             {
                 using (var graphics = Graphics.FromImage(bitmap))
+                using (var fontFamily = new FontFamily(fontName))
+                using (var font = new Font(fontFamily, fontSize))
                 {
-                    var measureString = graphics.MeasureString(text, new Font(new FontFamily(fontName), fontSize));
+                    var measureString = graphics.MeasureString(text, font);
                     return measureString.ToSize();
                 }
             }

@@ -27,9 +27,12 @@ namespace SOLLATRA.Desktop.Signer
                 TElPDFSignature signature = await pdfDocument.GetSignatureEntryAsync(fieldIndex);
                 using (MemoryStream outStream = new MemoryStream())
                 {
-                    // The signed revision is written into a local memory stream that is disposed
-                    // straight after, so the extracted bytes are not returned to the caller.
+                    // The signed revision is read into memory first and then replaces the stream's
+                    // content, which is how the caller gets the extracted bytes.
                     await signature.GetSignedVersionAsync(outStream);
+                    stream.Position = 0;
+                    stream.SetLength(0);
+                    outStream.WriteTo(stream);
                 }
             }
         }

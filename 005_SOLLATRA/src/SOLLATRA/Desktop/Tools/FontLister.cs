@@ -18,16 +18,14 @@ namespace SOLLATRA.Desktop.Tools
             get
             {
                 // A new list is built on every read, so callers may change it without affecting
-                // later reads. Entries without a FileName have no font file given. Arial maps to
-                // the name "Impact", the same name as the Impact entry, so a lookup by Name can
-                // find either entry.
+                // later reads. Entries without a FileName have no font file given.
                 return new List<PostscriptFont>
                            {
                                new PostscriptFont { WindowsName = "Times New Roman", Name = "Times-Roman" },
                                new PostscriptFont { WindowsName = "Courier New", Name = "Courier" },
                                new PostscriptFont { WindowsName = "Comic Sans MS", Name = "ComicSans", FileName = "comic.ttf" },
                                new PostscriptFont { WindowsName = "Impact", Name = "Impact", FileName = "impact.ttf" },
-                               new PostscriptFont { WindowsName = "Arial", Name = "Impact", FileName = "arial.ttf" },
+                               new PostscriptFont { WindowsName = "Arial", Name = "Arial", FileName = "arial.ttf" },
                                new PostscriptFont { WindowsName = "Calibri", Name = "Calibri", FileName = "calibri.ttf" },
                                new PostscriptFont { WindowsName = "Segoe Script", Name = "Segoe Script", FileName = "segoesc.ttf" },
                                new PostscriptFont { WindowsName = "Trebuchet MS", Name = "Trebuchet MS", FileName = "trebuc.ttf" },
