@@ -701,5 +701,38 @@ namespace SOLLATRA.Desktop.Tests
             ui.Call("btnYouSignOnline_Click", null, EventArgs.Empty);
             Assert.Equal(hash, Settings.GetSetting("YouSignPassword"));
         });
+
+        [Fact]
+        public void TheOnlineSettingsTakeEnterpriseCredentialsAndSaveNoneWithoutThem() => UiDriver.Run(ui =>
+        {
+            foreach (var setting in new[] { "YouSignOnlineType", "YouSignUsername", "YouSignPassword" })
+                Settings.SetSetting(setting, string.Empty);
+            var enabled = new List<bool>();
+            ui.Start();
+            ui.Answer<OnlineSettingsForm>(form =>
+            {
+                UiDriver.Get<RadRadioButton>(form, "chkEnterprise").IsChecked = true;
+                enabled.AddRange(new[] { "txtUsername", "txtPassword", "txtServerUrl" }.Select(box => UiDriver.Get<RadTextBox>(form, box).Enabled));
+                UiDriver.Get<RadTextBox>(form, "txtUsername").Text = "jan@example.nl";
+                UiDriver.Get<RadTextBox>(form, "txtPassword").Text = "geheim";
+                UiDriver.Get<RadTextBox>(form, "txtServerUrl").Text = "https://yousign.example";
+                UiDriver.Press(form, "btnSave");
+            });
+            ui.Call("btnYouSignOnline_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { true, true, true }, enabled);
+            Assert.Equal("YouSignEnterprise", Settings.GetSetting("YouSignOnlineType"));
+
+            ui.Answer<OnlineSettingsForm>(form =>
+            {
+                UiDriver.Get<RadRadioButton>(form, "chkNone").IsChecked = true;
+                UiDriver.Get<RadTextBox>(form, "txtUsername").Text = string.Empty;
+                UiDriver.Get<RadTextBox>(form, "txtPassword").Text = string.Empty;
+                UiDriver.Press(form, "btnSave");
+                if (form.Visible)
+                    UiDriver.Press(form, "btnClose");
+            });
+            ui.Call("btnYouSignOnline_Click", null, EventArgs.Empty);
+            Assert.Equal("YouSignNone", Settings.GetSetting("YouSignOnlineType"));
+        });
     }
 }

@@ -43,8 +43,8 @@ namespace SOLLATRA.Desktop.UI
 
             lblServer.Enabled = chkEnterprise.CheckState == System.Windows.Forms.CheckState.Checked;
             txtServerUrl.Enabled = chkEnterprise.CheckState == System.Windows.Forms.CheckState.Checked;
-            txtUsername.Enabled = chkOnline.CheckState == System.Windows.Forms.CheckState.Checked;
-            txtPassword.Enabled = chkOnline.CheckState == System.Windows.Forms.CheckState.Checked;
+            txtUsername.Enabled = chkOnline.CheckState == System.Windows.Forms.CheckState.Checked || chkEnterprise.CheckState == System.Windows.Forms.CheckState.Checked;
+            txtPassword.Enabled = chkOnline.CheckState == System.Windows.Forms.CheckState.Checked || chkEnterprise.CheckState == System.Windows.Forms.CheckState.Checked;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -59,6 +59,10 @@ namespace SOLLATRA.Desktop.UI
 
         private bool ValidateSettings()
         {
+            // With None chosen the login group is disabled, so none of its fields is required.
+            if (chkNone.CheckState == System.Windows.Forms.CheckState.Checked)
+                return true;
+
             // Username must be non-empty and pass the validator's e-mail check.
             if (string.IsNullOrEmpty(txtUsername.Text) || !_validator.ValidateEmailAddress(txtUsername.Text))
             {

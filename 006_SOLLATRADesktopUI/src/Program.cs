@@ -34,7 +34,7 @@ namespace SOLLATRA.Desktop.UI
         {
             var processes = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(Assembly.GetEntryAssembly().Location));
             var sessionId = Process.GetCurrentProcess().SessionId;
-            return processes.Length > 1 && processes.All(x => x.SessionId.Equals(sessionId));
+            return processes.Count(x => x.SessionId.Equals(sessionId)) > 1;
         }
 
         private static IArgumentValidationResult ValidateArguments(IDictionary<string, string> arguments)
@@ -67,8 +67,8 @@ namespace SOLLATRA.Desktop.UI
                 return result;
             }
             
-            var sourceIsFile = source.EndsWith(".pdf");
-            var targetIsFile = target.EndsWith(".pdf");
+            var sourceIsFile = source.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase);
+            var targetIsFile = target.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase);
             if (sourceIsFile && !targetIsFile)
             {
                 result.Messages.Add($@"If the source is a file then the target must be a file");
@@ -161,9 +161,9 @@ namespace SOLLATRA.Desktop.UI
                                 mainProfileForm.SignDocument(memoryStream, profile);
                             }
 
-                            if(mainProfileForm.Signed) File.Copy(tempPath, target);
+                            if(mainProfileForm.Signed) File.Copy(tempPath, target, true);
                             File.Delete(tempPath);
-                            if (remove) File.Delete(source);
+                            if (remove && mainProfileForm.Signed && !string.Equals(Path.GetFullPath(source), Path.GetFullPath(target), StringComparison.OrdinalIgnoreCase)) File.Delete(source);
                         };
                         Application.Run(mainProfileForm);
                     }
@@ -198,9 +198,9 @@ namespace SOLLATRA.Desktop.UI
                                     mainProfileForm.SignDocument(memoryStream,profile);
                                 }
 
-                                if (mainProfileForm.Signed) File.Copy(tempPath, target + fileName);
+                                if (mainProfileForm.Signed) File.Copy(tempPath, target + fileName, true);
                                 File.Delete(tempPath);
-                                if (remove) File.Delete(multiFileLocal);
+                                if (remove && mainProfileForm.Signed && !string.Equals(Path.GetFullPath(multiFileLocal), Path.GetFullPath(target + fileName), StringComparison.OrdinalIgnoreCase)) File.Delete(multiFileLocal);
                             };
                             mainProfileForm.Closed += (sender, eventArgs) =>
                             {

@@ -93,9 +93,9 @@ namespace SOLLATRA.Desktop.UI
             // it off.
             chkCheckForUpdates.Checked = string.IsNullOrEmpty(checkForUpdates) || checkForUpdates.Equals(Boolean.TrueString.ToLower());
             txtTimestampServer.Text = timestampUrl;
-            // Only chkTimestamp is passed here, so with the timestamp off and the trail on the URL
-            // box loads disabled until a checkbox is toggled.
-            SetButtons(chkTimestamp.Checked);
+            // The same rule as both toggle handlers: the URL box is enabled while either timestamp
+            // option is on.
+            SetButtons(chkTimestamp.Checked || chkTrailTimestamp.Checked);
         }
 
         private void radCheckBox1_ToggleStateChanged(object sender, StateChangedEventArgs args)

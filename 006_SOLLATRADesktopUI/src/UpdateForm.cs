@@ -44,26 +44,26 @@ namespace SOLLATRA.Desktop.UI
                     {
                         radProgressBar1.Value1 = args.ProgressPercentage;
                         radProgressBar1.Text = $"Bezig met downloaden ({args.ProgressPercentage}%)";
-                        if (args.ProgressPercentage != 100) return;
-                        if (!File.Exists(downloadPath)) {
-                            ShowErrorMessage();
-                            Close();
-                        }
-                        else {
-                            if (_updateStarted) return;
-                            _updateStarted = true;
-                            try {
-                                Process.Start(downloadPath);
-                                Application.Exit();
-                            }
-                            catch (Exception) {
-                                RadMessageBox.Show((IWin32Window) this, "De update kan niet worden geopend.",
-                                    "Fout bij het openen", MessageBoxButtons.OK, RadMessageIcon.Error);
-                                Close();
-                            }
-                        }
                     };
                     await webClient.DownloadFileTaskAsync(DownloadUrl, downloadPath);
+                    // Started only once the download has completed and the file is closed.
+                    if (!File.Exists(downloadPath)) {
+                        ShowErrorMessage();
+                        Close();
+                    }
+                    else {
+                        if (_updateStarted) return;
+                        _updateStarted = true;
+                        try {
+                            Process.Start(downloadPath);
+                            Application.Exit();
+                        }
+                        catch (Exception) {
+                            RadMessageBox.Show((IWin32Window) this, "De update kan niet worden geopend.",
+                                "Fout bij het openen", MessageBoxButtons.OK, RadMessageIcon.Error);
+                            Close();
+                        }
+                    }
                 }
                 catch (Exception)
                 {
