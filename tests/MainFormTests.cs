@@ -277,6 +277,9 @@ namespace SOLLATRA.Desktop.Tests
             Assert.Equal(empty.Bounds, ui.Get<ResizablePanel>("_resizablePanel").Bounds);
             AnswerSignForm(ui);
             UiDriver.Click(ui.Get<RadButtonElement>("btnAccept"));
+            // Once the document is reloaded, the field just signed is the current signature.
+            UiDriver.Pump(() => Fields(ui).Any(f => !f.Signature.IsEmpty));
+            Assert.Same(Fields(ui).Single().Signature, ui.Get<ISignature>("_currentSignature"));
             WaitForValidation(ui, 1);
 
             var fields = SignerTests.Fields(ActiveDocument(ui));
@@ -343,6 +346,48 @@ namespace SOLLATRA.Desktop.Tests
         }
 
         [Fact]
+        public void ASignatureThatCannotBeValidatedShowsAsUnknown()
+        {
+            var signed = SignerTests.Signed().Result.ToArray();
+            UiDriver.Run(ui =>
+        {
+            ui.Start();
+            ui.Set("_documentValidator", new FailingValidator());
+            Open(ui, PdfFile(content: signed));
+
+            UiDriver.Pump(() => Fields(ui).Single().SignatureValidationDegree == SignatureValidationDegree.Unknown, 10);
+            Assert.Contains(Fields(ui).Single().ValidationMessages, m => m.Message.EndsWith("De handtekening is onleesbaar"));
+            var tree = ui.Get<RadTreeView>("pageSignatureTreeView");
+            UiDriver.Pump(() => tree.Nodes.Any() && tree.Nodes.Single().Nodes.Single().ForeColor == Color.Chocolate, 10);
+        });
+        }
+
+        /// <summary>A validator that fails as the library does on a signature it cannot read.</summary>
+        private sealed class FailingValidator : IDocumentValidator
+        {
+            public System.Threading.Tasks.Task<IDictionary<int, ISignatureValidationInformation>> Validate(Stream stream) => throw new InvalidDataException("De handtekening is onleesbaar");
+        }
+
+        [Fact]
+        public void ReadsTheTextOfAStampWhoseExtensionIsUpperCase() => UiDriver.Run(ui =>
+        {
+            SignWithTestIdentity(text: true);
+            File.Move(Images + "tekst.png", Images + "Zegel.PNG");
+            File.Move(Images + "tekst.txt", Images + "Zegel.txt");
+            new SettingsReader().SetSetting("DefaultImage", "Zegel.PNG");
+            try
+            {
+                ui.Start();
+                Assert.Equal("J. de Vries", ui.Form.GetDefaultImage().TextSignatureProperties.Text);
+            }
+            finally
+            {
+                File.Delete(Images + "Zegel.PNG");
+                File.Delete(Images + "Zegel.txt");
+            }
+        });
+
+        [Fact]
         public void EscLeavesPlacementModeAndAClickGivesTheStampItsDefaultSize() => UiDriver.Run(ui =>
         {
             SignWithTestIdentity(text: true);
@@ -358,6 +403,16 @@ namespace SOLLATRA.Desktop.Tests
             Assert.Equal(ElementVisibility.Collapsed, ui.Get<RibbonTab>("tabPosition").Visibility);
             Assert.Equal(ToggleState.Off, ui.Get<RadToggleButtonElement>("btnSign").ToggleState);
             Assert.False(ui.Get<ResizablePanel>("_resizablePanel").Visible);
+        });
+
+        [Fact]
+        public void SetsAPropertyOfTheControlsOwnType() => UiDriver.Run(ui =>
+        {
+            using (var label = new Label())
+            {
+                label.SetPropertyThreadSafe(() => label.UseMnemonic, false);
+                Assert.False(label.UseMnemonic);
+            }
         });
     }
 }

@@ -49,7 +49,7 @@ namespace SOLLATRA.Desktop.UI
             if(propertyInfo?.ReflectedType == null) return;
 
             if(propertyInfo == null ||
-            !@this.GetType().IsSubclassOf(propertyInfo.ReflectedType) || @this.GetType().GetProperty(propertyInfo.Name, propertyInfo.PropertyType) == null)
+            !propertyInfo.ReflectedType.IsAssignableFrom(@this.GetType()) || @this.GetType().GetProperty(propertyInfo.Name, propertyInfo.PropertyType) == null)
             {
                 throw new ArgumentException("The lambda expression 'property' must reference a valid property on this Control.");
             }

@@ -739,10 +739,11 @@ namespace SOLLATRA.Desktop.UI
                             _saved = false;
                             // Init reloads every field from the signed stream. The
                             // SignatureInformation objects are replaced, so signatureBox.Signature
-                            // becomes an object from before the reload.
+                            // becomes an object from before the reload; the signed field is found
+                            // again by its name.
                             await Init();
 
-                            _currentSignature = signatureBox.Signature;
+                            _currentSignature = _fields.FirstOrDefault(p => !p.Signature.IsEmpty && p.Signature.FieldName == signatureBox.Signature.FieldName)?.Signature;
                             LoadSignatureInformation();
                             RightSignaturePanel.Expand();
                             grpSignatureInfo.Show();

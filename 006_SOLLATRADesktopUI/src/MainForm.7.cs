@@ -129,6 +129,7 @@ namespace SOLLATRA.Desktop.UI
 
         private async void LoadSignaturesInformation()
         {
+            var cancellationTokenSource = _cancellationTokenSource;
             try
             {
                 var signatures = await _documentValidator.Validate(_activeStream).ConfigureAwait(true);
@@ -176,8 +177,23 @@ namespace SOLLATRA.Desktop.UI
 
                 SetPageSignatureTreeView();
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                // A document that could not be validated shows its signed fields as unknown, with
+                // the error, instead of leaving them in the processing state. A closed or replaced
+                // document is left alone.
+                if (!IsHandleCreated || cancellationTokenSource.IsCancellationRequested)
+                    return;
+                Invoke(new Action(() =>
+                {
+                    foreach (var pictureBox in _fields.Where(p => p.SignatureValidationDegree == SignatureValidationDegree.Init))
+                    {
+                        pictureBox.SignatureValidationDegree = SignatureValidationDegree.Unknown;
+                        pictureBox.ValidationMessages = new[] { new ValidationMessageRule { Message = "De handtekening kon niet worden gecontroleerd: " + exception.Message, State = SignatureValidationDegree.Unknown } };
+                    }
+                }));
+                SetPageSignatureTreeView();
+                LoadSignatureInformation();
             }
         }
     }

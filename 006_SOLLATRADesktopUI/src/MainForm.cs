@@ -596,7 +596,8 @@ namespace SOLLATRA.Desktop.UI
                 {
                     RadGalleryItem listViewItem = new RadGalleryItem
                     {
-                        Image = Image.FromStream(stream),
+                        // The image reads its stream while it lives, so it gets a copy that is not disposed.
+                        Image = Image.FromStream(new MemoryStream(stream.ToArray())),
                         TextAlignment = ContentAlignment.BottomRight,
                         ForeColor = Color.Gray,
                         ImageAlignment = ContentAlignment.MiddleCenter,
@@ -646,10 +647,9 @@ namespace SOLLATRA.Desktop.UI
 
         private static byte[] GetTextFileProperties(string path)
         {
-            // Every ".png" in the path is replaced, in any part of it. For example
-            // "C:\\imgs\\sig.png" becomes "C:\\imgs\\sig.txt". Returns null when no sidecar
-            // exists.
-            path = path.Replace(".png", ".txt");
+            // The extension is replaced, in any case. For example "C:\\imgs\\sig.PNG" becomes
+            // "C:\\imgs\\sig.txt". Returns null when no sidecar exists.
+            path = Path.ChangeExtension(path, ".txt");
             return File.Exists(path) ? File.ReadAllBytes(path) : null;
         }
 

@@ -59,6 +59,8 @@ namespace SOLLATRA.Desktop.UI
 
                 try
                 {
+                    // Hashing read the file to its end; decoding starts again from the beginning.
+                    fs.Position = 0;
                     Image = System.Drawing.Image.FromStream(fs);
                     _lastHash = hash;
                 }

@@ -37,7 +37,7 @@ namespace SOLLATRA.Desktop.UI
             this.radPdfViewer1.AutoDetectActiveViewerInstance = true;
             this.radPdfViewer1.AutoSize = true;
             this.radPdfViewer1.Location = new System.Drawing.Point(0, 41);
-            this.radPdfViewer1.MaximumSize = new System.Drawing.Size(0, 10);
+            this.radPdfViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.radPdfViewer1.Name = "radPdfViewer1";
             this.radPdfViewer1.Size = new System.Drawing.Size(350, 10);
             this.radPdfViewer1.TabIndex = 0;
@@ -60,8 +60,8 @@ namespace SOLLATRA.Desktop.UI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoSize = true;
             this.ClientSize = new System.Drawing.Size(350, 451);
-            this.Controls.Add(this.radPdfViewerNavigator1);
             this.Controls.Add(this.radPdfViewer1);
+            this.Controls.Add(this.radPdfViewerNavigator1);
             this.Name = "PdfViewer";
             this.RootElement.ApplyShapeToControl = true;
             this.Text = "PdfViewer";

@@ -323,31 +323,21 @@ namespace Telerik.WinControls.UI
         public RadPdfViewer PdfViewer { get; set; }
     }
 
-    // Renders no PDF: it fills its parent below the navigator and says what it was given.
+    // Renders no PDF: it takes the place and size its form gives it and says what it was given.
     public class RadPdfViewer : Control
     {
         public RadPdfViewer()
         {
-            Dock = DockStyle.Fill;
             BackColor = SystemColors.AppWorkspace;
         }
 
         public bool AutoDetectActiveViewerInstance { get; set; }
         public ElementVisibility ZoomSelectElementVisibility { get; set; }
 
-        // The designer limits the height to 10 pixels; the stand-in fills its parent instead.
-        public new Size MaximumSize { get; set; }
-
         public void LoadDocument(Stream stream)
         {
             Text = $"PDF-document ({stream.Length} bytes): weergave is niet beschikbaar.";
             Invalidate();
-        }
-
-        protected override void OnParentChanged(EventArgs e)
-        {
-            base.OnParentChanged(e);
-            if (Parent != null) BringToFront();
         }
 
         protected override void OnPaint(PaintEventArgs e)
