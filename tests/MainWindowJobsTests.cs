@@ -62,6 +62,12 @@ namespace SOLLATRA.Desktop.Tests
             }
         }
 
+        /// <summary>A signer that fails with an error of the PDF library, as it does for a certificate without its private key.</summary>
+        private class FailingSigner : IDocumentSigner
+        {
+            public Task Sign(ISignatureData signatureData) => throw new SBPDFCore.EElPDFError(0, "No certificate with a private key to sign with");
+        }
+
         private static void User(bool image = true)
         {
             var settings = Settings;
@@ -319,6 +325,23 @@ namespace SOLLATRA.Desktop.Tests
             form.ShowDialog();
             Assert.Equal(new[] { "Kies eerst de identiteit waarmee u wilt ondertekenen." }, messages);
             Assert.Equal(string.Empty, form.Thumbprint);
+        });
+
+        [Fact]
+        public void AFailedSigningSaysSoByHandAndByProfile() => UiDriver.Run(ui =>
+        {
+            User();
+            ui.Start(form => ui.Set("_documentSigner", new FailingSigner()));
+            Open(ui, PdfFile());
+            var messages = new List<string>();
+            ui.Answer<SignForm>(form => UiDriver.Press(form, "btnSign"));
+            ui.AnswerMessage(DialogResult.OK, messages);
+            Place(ui);
+            UiDriver.Click(ui.Get<RadButtonElement>("btnAccept"));
+            UiDriver.Pump(() => messages.Any(), 10);
+            ui.AnswerMessage(DialogResult.OK, messages);
+            Assert.False(SignWithProfile(SignerTests.Pdf(), ProfileFile(p => { }), new FailingSigner()).Signed);
+            Assert.Equal(2, messages.Count(m => m.StartsWith("Het ondertekenen is niet gelukt: No certificate with a private key")));
         });
 
         [Fact]

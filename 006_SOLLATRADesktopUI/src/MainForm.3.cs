@@ -405,12 +405,15 @@ namespace SOLLATRA.Desktop.UI
                         }
                         catch (SBPDFCore.EElPDFError pdfError)
                         {
-                            // Only the library's "one MDP" error gets a message. Any other PDF
-                            // error is swallowed without any feedback.
+                            // The library's "one MDP" error gets its own message. Any other PDF
+                            // error is shown with the library's text.
                             if (pdfError.Message.StartsWith("There is only one MDP"))
                                 RadMessageBox.Show(this,
                                     "Het document bevat al een handtekening of certificering. Er is één certificering per document mogelijk waarna ondertekenen niet meer is toegestaan.",
                                     "Certificeren", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                            else
+                                RadMessageBox.Show(this, "Het ondertekenen is niet gelukt: " + pdfError.Message,
+                                    "Ondertekenen", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
                         }
                         catch (SocketException)
                         {
@@ -518,8 +521,8 @@ namespace SOLLATRA.Desktop.UI
 
                             // If the image would run past the picture box, the panel is shrunk to
                             // the box minus 100 pixels and moved to the top-left corner.
-                            if (rectangle.Width > pagePictureBox.Width + rectangle.Left ||
-                                rectangle.Height > pagePictureBox.Height + rectangle.Top)
+                            if (rectangle.Left + rectangle.Width > pagePictureBox.Width ||
+                                rectangle.Top + rectangle.Height > pagePictureBox.Height)
                             {
                                 rectangle.Width = pagePictureBox.Width - 100;
                                 rectangle.Height = pagePictureBox.Height - 100;
@@ -624,7 +627,7 @@ namespace SOLLATRA.Desktop.UI
                                 {
                                     try
                                     {
-                                        var ia = new ImageAttributes();
+                                        using var ia = new ImageAttributes();
                                         // White is made transparent in the preview. This only
                                         // affects the on-screen drag, not the signed image.
                                         ia.SetColorKey(Color.White, Color.White);
@@ -650,13 +653,16 @@ namespace SOLLATRA.Desktop.UI
                             try
                             {
                                 e.Graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
-                                e.Graphics.DrawString(defaultImage.TextSignatureProperties.Text,
-                                    new Font(new FontFamily(
-                                        defaultImage.TextSignatureProperties.FontName),
+                                using var fontFamily = new FontFamily(
+                                        defaultImage.TextSignatureProperties.FontName);
+                                using var font = new Font(fontFamily,
                                         MeasureFontSize(defaultImage.TextSignatureProperties, rec,
-                                            e.Graphics)),
-                                    new SolidBrush(
-                                        defaultImage.TextSignatureProperties.FontColor),
+                                            e.Graphics));
+                                using var brush = new SolidBrush(
+                                        defaultImage.TextSignatureProperties.FontColor);
+                                e.Graphics.DrawString(defaultImage.TextSignatureProperties.Text,
+                                    font,
+                                    brush,
                                     rec.X,
                                     rec.Y);
                             }
@@ -667,10 +673,11 @@ namespace SOLLATRA.Desktop.UI
                     }
                 }
 
-                e.Graphics.DrawRectangle(new Pen(Color.Black)
+                using var pen = new Pen(Color.Black)
                 {
                     DashStyle = System.Drawing.Drawing2D.DashStyle.Dot
-                }, rec);
+                };
+                e.Graphics.DrawRectangle(pen, rec);
             }
         }
 
@@ -678,14 +685,14 @@ namespace SOLLATRA.Desktop.UI
             Graphics target)
         {
             // The font size counts down from 199 and stops at the first size whose text fits the
-            // rectangle in both width and height. If no size fits, including size 0, it falls back
-            // to 1.
+            // rectangle in both width and height. If no size down to 1 fits, it falls back to 1.
             const int unrealistic_initial_value = 200;
+            using var fontFamily = new FontFamily(textSignatureProperties.FontName);
 
-            for (var fontSize = unrealistic_initial_value - 1; fontSize >= 0; fontSize--)
+            for (var fontSize = unrealistic_initial_value - 1; fontSize > 0; fontSize--)
             {
-                var proposedSize = target.MeasureString(textSignatureProperties.Text,
-                    new Font(new FontFamily(textSignatureProperties.FontName), fontSize));
+                using var font = new Font(fontFamily, fontSize);
+                var proposedSize = target.MeasureString(textSignatureProperties.Text, font);
                 if (proposedSize.Width <= shape.Width && proposedSize.Height <= shape.Height)
                 {
                     return fontSize;

@@ -45,9 +45,8 @@ namespace SOLLATRA.Desktop.UI
                 }
                 else
                 {
-                    // Only the brand folder and its PDFSigner subfolder are created here; the Temp
-                    // subfolder that tempFileName points into is not, so File.Open throws if it
-                    // does not already exist.
+                    // The brand folder, its PDFSigner subfolder and the Temp subfolder that
+                    // tempFileName points into are created here if they do not exist yet.
                     CheckFileExists();
                     // Example: with BrandResolver.Name "X" and _activeFile "C:\docs\a.pdf" this
                     // expands to "...\AppData\Roaming\X\PDFSigner\Temp\a.pdf". Any earlier file of
@@ -89,6 +88,8 @@ namespace SOLLATRA.Desktop.UI
                 Directory.CreateDirectory(Environment.ExpandEnvironmentVariables("%appdata%\\" + BrandResolver.Name));
             if (!Directory.Exists(Environment.ExpandEnvironmentVariables("%appdata%\\" + BrandResolver.Name + "\\PDFSigner")))
                 Directory.CreateDirectory(Environment.ExpandEnvironmentVariables("%appdata%\\" + BrandResolver.Name + "\\PDFSigner"));
+            if (!Directory.Exists(Environment.ExpandEnvironmentVariables("%appdata%\\" + BrandResolver.Name + "\\PDFSigner\\Temp")))
+                Directory.CreateDirectory(Environment.ExpandEnvironmentVariables("%appdata%\\" + BrandResolver.Name + "\\PDFSigner\\Temp"));
         }
 
         private async void btnSign_ToggleStateChanged(object sender, StateChangedEventArgs args)
@@ -100,10 +101,10 @@ namespace SOLLATRA.Desktop.UI
             {
                 SetCursor();
             }
-            else
+            else if (args.ToggleState == ToggleState.On)
             {
                 // With invisible signatures there is no position to pick, so signing starts right
-                // away instead of switching the cursor.
+                // away when the button is switched on; switching it off starts nothing.
                 await AddSignature(true);
             }
         }
@@ -212,7 +213,7 @@ namespace SOLLATRA.Desktop.UI
             {
                 SetCursor();
             }
-            else
+            else if (args.ToggleState == ToggleState.On)
             {
                 await AddSignature(true);
             }

@@ -74,6 +74,7 @@ namespace SOLLATRA.Desktop.UI
                     // Modal: the loop waits here until this file's dialog closes before deleting
                     // or moving on.
                     f.ShowDialog(this);
+                    f.Dispose();
 
                     // Runs even when the dialog was closed unsigned, because _breakSigning is only
                     // checked at the next iteration.
@@ -102,6 +103,11 @@ namespace SOLLATRA.Desktop.UI
                 OpenSelected(startDocument);
 
                 ShowDocumentProfiles();
+
+                // The batch state is cleared so the next profile signing signs the single open
+                // document.
+                _multiFiles = null;
+                _multiFileOutput = string.Empty;
             }
             else
             {
@@ -131,6 +137,7 @@ namespace SOLLATRA.Desktop.UI
                 };
 
                 f.ShowDialog(this);
+                f.Dispose();
             }
         }
 
@@ -143,6 +150,7 @@ namespace SOLLATRA.Desktop.UI
             };
 
             f.ShowDialog(this);
+            f.Dispose();
         }
 
         private void btnEditMetadata_Click(object sender, EventArgs e)
@@ -155,6 +163,7 @@ namespace SOLLATRA.Desktop.UI
             };
 
             f.ShowDialog(this);
+            f.Dispose();
         }
 
         private void btnEditAllowed_Click(object sender, EventArgs e)

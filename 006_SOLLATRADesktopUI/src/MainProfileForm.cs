@@ -254,8 +254,8 @@ namespace SOLLATRA.Desktop.UI
                                          {
                                              // This SecureBlackbox error is recognised only by its
                                              // message text, so a changed library message would
-                                             // drop it into the silent branch below, which closes
-                                             // unsigned without any dialog.
+                                             // drop it into the last branch below, which shows the
+                                             // library's text before closing unsigned.
                                              if (pdfError.Message.StartsWith("There is only one MDP"))
                                              {
                                                  RadMessageBox.Show("Het document bevat al een handtekening of certificering. " +
@@ -265,6 +265,10 @@ namespace SOLLATRA.Desktop.UI
                                              {
                                                  RadMessageBox.Show("Het door u opgegeven paginanummer is hoger dan het aantal pagina's van het document wat u wilt ondertekenen.", "Paginanummer", MessageBoxButtons.OK, RadMessageIcon.Info);
 
+                                             }
+                                             else
+                                             {
+                                                 RadMessageBox.Show("Het ondertekenen is niet gelukt: " + pdfError.Message, "Ondertekenen", MessageBoxButtons.OK, RadMessageIcon.Info);
                                              }
                                              CloseUnsigned();
                                              return;

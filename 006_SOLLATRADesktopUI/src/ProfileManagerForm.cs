@@ -123,6 +123,7 @@ namespace SOLLATRA.Desktop.UI
                 // show up without reopening this window.
                 form.Closed += DocumentProfileEditorFormOnClosed;
                 form.ShowDialog(this);
+                form.Dispose();
             }
             catch (System.Exception ex)
             {
@@ -137,6 +138,7 @@ namespace SOLLATRA.Desktop.UI
             DocumentProfileEditorForm form = BindingModule.CurrentKernel.Get<DocumentProfileEditorForm>();
             form.Closed += DocumentProfileEditorFormOnClosed;
             form.ShowDialog(this);
+            form.Dispose();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -154,6 +156,7 @@ namespace SOLLATRA.Desktop.UI
             form.Closed += DocumentProfileEditorFormOnClosed;
             form.DocumentProfileId = id;
             form.ShowDialog(this);
+            form.Dispose();
         }
 
         private void lstProfiles_ItemMouseDoubleClick(object sender, Telerik.WinControls.UI.ListViewItemEventArgs e)
@@ -172,11 +175,10 @@ namespace SOLLATRA.Desktop.UI
             {
                 try
                 {
-                    // File.Copy without the overwrite flag throws when the target exists, so an
-                    // existing file the user chose to replace is removed first.
-                    if (File.Exists(saveFileDialog1.FileName))
-                        File.Delete(saveFileDialog1.FileName);
-                    File.Copy((string)selectedItem.Tag, saveFileDialog1.FileName);
+                    // The profile is read in full before the target is written, so exporting it
+                    // onto its own file keeps it, and an existing file the user chose to replace
+                    // is kept when the profile cannot be read.
+                    File.WriteAllBytes(saveFileDialog1.FileName, File.ReadAllBytes((string)selectedItem.Tag));
                 }
                 catch (Exception)
                 {
