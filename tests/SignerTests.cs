@@ -200,12 +200,7 @@ namespace SOLLATRA.Desktop.Tests
         [Fact]
         public async Task ValidatorFindsABasicSignatureInvalidOnceTheDocumentChanged()
         {
-            X509Certificate2 certificate;
-            using (var store = new X509Store("MY", StoreLocation.CurrentUser))
-            {
-                store.Open(OpenFlags.ReadOnly);
-                certificate = store.Certificates.Find(X509FindType.FindByThumbprint, TestEnvironment.CertificateThumbprint, false)[0];
-            }
+            var certificate = SOLLATRA.Desktop.UI.IdentitiesForm.FindIdentity(TestEnvironment.CertificateThumbprint);
             var signed = new MemoryStream();
             var stamper = PdfStamper.CreateSignature(new PdfReader(Pdf().ToArray()), signed, '\0', null, true);
             MakeSignature.SignExternalContainer(stamper.SignatureAppearance, new RsaSha1 { Certificate = certificate }, 8192);
