@@ -190,6 +190,7 @@ namespace SOLLATRA.Desktop.UI
                     {
                         pictureBox.SignatureValidationDegree = SignatureValidationDegree.Unknown;
                         pictureBox.ValidationMessages = new[] { new ValidationMessageRule { Message = "De handtekening kon niet worden gecontroleerd: " + exception.Message, State = SignatureValidationDegree.Unknown } };
+                        pictureBox.Refresh();
                     }
                 }));
                 SetPageSignatureTreeView();

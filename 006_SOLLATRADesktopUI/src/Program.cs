@@ -37,6 +37,9 @@ namespace SOLLATRA.Desktop.UI
             return processes.Count(x => x.SessionId.Equals(sessionId)) > 1;
         }
 
+        private static bool IsSameFile(string first, string second) =>
+            string.Equals(Path.GetFullPath(first), Path.GetFullPath(second), StringComparison.OrdinalIgnoreCase);
+
         private static IArgumentValidationResult ValidateArguments(IDictionary<string, string> arguments)
         {
             var result = new ArgumentValidationResult();
@@ -163,7 +166,7 @@ namespace SOLLATRA.Desktop.UI
 
                             if(mainProfileForm.Signed) File.Copy(tempPath, target, true);
                             File.Delete(tempPath);
-                            if (remove && mainProfileForm.Signed && !string.Equals(Path.GetFullPath(source), Path.GetFullPath(target), StringComparison.OrdinalIgnoreCase)) File.Delete(source);
+                            if (remove && mainProfileForm.Signed && !IsSameFile(source, target)) File.Delete(source);
                         };
                         Application.Run(mainProfileForm);
                     }
@@ -200,7 +203,7 @@ namespace SOLLATRA.Desktop.UI
 
                                 if (mainProfileForm.Signed) File.Copy(tempPath, target + fileName, true);
                                 File.Delete(tempPath);
-                                if (remove && mainProfileForm.Signed && !string.Equals(Path.GetFullPath(multiFileLocal), Path.GetFullPath(target + fileName), StringComparison.OrdinalIgnoreCase)) File.Delete(multiFileLocal);
+                                if (remove && mainProfileForm.Signed && !IsSameFile(multiFileLocal, target + fileName)) File.Delete(multiFileLocal);
                             };
                             mainProfileForm.Closed += (sender, eventArgs) =>
                             {

@@ -13,7 +13,6 @@ namespace SOLLATRA.Desktop.UI
     {
         private readonly string _tempPath = Environment.ExpandEnvironmentVariables(@"%appdata%\" + BrandResolver.Name + @"\PDFSigner\Updates\");
 
-        private bool _updateStarted;
 
         public UpdateForm()
         {
@@ -52,8 +51,6 @@ namespace SOLLATRA.Desktop.UI
                         Close();
                     }
                     else {
-                        if (_updateStarted) return;
-                        _updateStarted = true;
                         try {
                             Process.Start(downloadPath);
                             Application.Exit();
