@@ -83,8 +83,7 @@ namespace SOLLATRA.Desktop.Profiles
         /// </summary>
         private static bool PdfConversionTypeMustBeValid(DocumentProfile documentProfile)
         {
-            PdfConversionType temp;
-            return !Enum.TryParse(documentProfile.Conversion.ConversionType.ToString(), out temp);
+            return !Enum.TryParse(documentProfile.Conversion.ConversionType.ToString(), out PdfConversionType _);
         }
 
         /// <summary>
