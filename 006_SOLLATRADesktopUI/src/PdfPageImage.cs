@@ -133,15 +133,15 @@ namespace SOLLATRA.Desktop.UI
                                 }
                                 // Copy for the lambda, which runs later on the UI thread, by which
                                 // time page has been incremented.
-                                var localI = page;
+                                var renderedPage = page;
                                 if (!cancellationTokenSource.IsCancellationRequested)
                                     listView.BeginInvoke(new Action(() =>
                                     {
-                                        using (var original = File.OpenRead(outputPath.Replace("%d", localI.ToString())))
+                                        using (var original = File.OpenRead(outputPath.Replace("%d", renderedPage.ToString())))
                                         {
                                             // Assumes the list already holds one item per page, in
                                             // page order.
-                                            listView.Items[localI - 1].Image = Image.FromStream(original);
+                                            listView.Items[renderedPage - 1].Image = Image.FromStream(original);
                                         }
                                     }));
 
