@@ -138,7 +138,7 @@ namespace SOLLATRA.Desktop.UI
                                              // last page as a 0-based index, overriding the
                                              // configured page number. A page count of 0 would
                                              // give -1.
-                                             pageId = pageId = await _documentPageCounter.GetPageCount(document, new CancellationTokenSource());
+                                             pageId = await _documentPageCounter.GetPageCount(document, new CancellationTokenSource());
                                              pageId = pageId-1; //0-tal berekenen
                                          }
 
