@@ -694,9 +694,9 @@ namespace SOLLATRA.Desktop.UI
 
             // File.Create truncates an existing file, so a failure during the write can leave a
             // partial profile behind. The folder must already exist.
-            using (var sourceStream = File.Create(path))
+            using (var profileStream = File.Create(path))
             {
-                await sourceStream.WriteAsync(fileContents, 0, fileContents.Length);
+                await profileStream.WriteAsync(fileContents, 0, fileContents.Length);
             }
 
             // Close runs only after the write has finished and the stream is closed.
