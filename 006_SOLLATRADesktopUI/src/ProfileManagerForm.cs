@@ -77,10 +77,10 @@ namespace SOLLATRA.Desktop.UI
                 {
                     // A file that cannot be read or deserialized is left out of the list, so one
                     // bad file does not block the other profiles.
-                    DocumentProfile p = _xmlSerializer.DeSerialize<DocumentProfile>(File.ReadAllBytes(file));
+                    DocumentProfile documentProfile = _xmlSerializer.DeSerialize<DocumentProfile>(File.ReadAllBytes(file));
                     // The Tag keeps the full file path; delete, edit and export all work from it
                     // rather than from the displayed name.
-                    lstProfiles.Items.Add(new Telerik.WinControls.UI.ListViewDataItem(p.Name ?? "Naamloos profiel") { Tag = file });
+                    lstProfiles.Items.Add(new Telerik.WinControls.UI.ListViewDataItem(documentProfile.Name ?? "Naamloos profiel") { Tag = file });
                 }
                 catch (Exception)
                 { 
