@@ -46,7 +46,7 @@ namespace SOLLATRA.Desktop.UI
                 _loaded.Producer, _loaded.Version, _loaded.PageSize, _loaded.PageCount.ToString());
             foreach (var field in _loaded.Custom ?? new List<MetadataField>())
                 grdCustom.Rows.Add(field.Namespace, field.Name, field.Value);
-            cmbKnown.Items.AddRange(_knownMetadataTypes.Properties.Select(p => (object)(p.Prefix + ":" + p.Name)).ToArray());
+            cmbKnown.Items.AddRange(_knownMetadataTypes.Properties.Select(p => p.Prefix + ":" + p.Name).ToArray());
         }
 
         private void btnAdd_Click(object sender, EventArgs e)
