@@ -156,12 +156,12 @@ namespace SOLLATRA.Desktop.UI
                         var tempPath = $@"{_tempPath}{Guid.NewGuid()}.tmp";
                         mainProfileForm.Shown += (sender, eventArgs) =>
                         {
-                            using (var memoryStream = File.Create(tempPath)) {
-                                using(var hostedSource = File.Open(source, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
-                                    // Lees naar memoryStream
-                                    hostedSource.CopyTo(memoryStream);
-                                memoryStream.Position = 0;
-                                mainProfileForm.SignDocument(memoryStream, profile);
+                            using (var tempStream = File.Create(tempPath)) {
+                                using(var sourceStream = File.Open(source, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+                                    // Lees naar tempStream
+                                    sourceStream.CopyTo(tempStream);
+                                tempStream.Position = 0;
+                                mainProfileForm.SignDocument(tempStream, profile);
                             }
 
                             if(mainProfileForm.Signed) File.Copy(tempPath, target, true);
@@ -192,13 +192,13 @@ namespace SOLLATRA.Desktop.UI
                             mainProfileForm.Shown += (sender, eventArgs) =>
                             {
                                 var fileName = Path.GetFileName(multiFileLocal);
-                                using (var memoryStream = File.Create(tempPath))
+                                using (var tempStream = File.Create(tempPath))
                                 {
-                                    using(var hostedSource = File.Open(multiFileLocal, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
-                                        // Lees naar memoryStream
-                                        hostedSource.CopyTo(memoryStream);
-                                    memoryStream.Position = 0;
-                                    mainProfileForm.SignDocument(memoryStream,profile);
+                                    using(var sourceStream = File.Open(multiFileLocal, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+                                        // Lees naar tempStream
+                                        sourceStream.CopyTo(tempStream);
+                                    tempStream.Position = 0;
+                                    mainProfileForm.SignDocument(tempStream,profile);
                                 }
 
                                 if (mainProfileForm.Signed) File.Copy(tempPath, target + fileName, true);
@@ -288,15 +288,15 @@ namespace SOLLATRA.Desktop.UI
         /// </summary>
         private static void CreateDirectories()
         {
-            var pdfSignerTempDirectory = Environment.ExpandEnvironmentVariables(@"%appdata%\" + BrandResolver.Name +
-                                                                                @"\PDFSigner\");
+            var pdfSignerDirectory = Environment.ExpandEnvironmentVariables(@"%appdata%\" + BrandResolver.Name +
+                                                                            @"\PDFSigner\");
             var tempDirectory = Environment.ExpandEnvironmentVariables(@"%appdata%\" + BrandResolver.Name +
                                                                        @"\PDFSigner\Temp\");
             var signatureImageDirectory = Environment.ExpandEnvironmentVariables(@"%appdata%\" + BrandResolver.Name +
                                                                                  @"\PDFSigner\SignatureImages\");
             var profileDirectory = Environment.ExpandEnvironmentVariables(@"%appdata%\" + BrandResolver.Name +
                                                                           @"\PDFSigner\DocumentProfiles\");
-            if (!Directory.Exists(pdfSignerTempDirectory)) Directory.CreateDirectory(pdfSignerTempDirectory);
+            if (!Directory.Exists(pdfSignerDirectory)) Directory.CreateDirectory(pdfSignerDirectory);
             if (!Directory.Exists(tempDirectory)) Directory.CreateDirectory(tempDirectory);
             if (!Directory.Exists(signatureImageDirectory)) Directory.CreateDirectory(signatureImageDirectory);
             if (!Directory.Exists(profileDirectory)) Directory.CreateDirectory(profileDirectory);
