@@ -208,7 +208,7 @@ namespace SOLLATRA.Desktop.UI
             this.chkTimestamp.TabIndex = 0;
             this.chkTimestamp.Text = "Tijdstempel invoegen";
             this.chkTimestamp.ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
-            this.chkTimestamp.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radCheckBox1_ToggleStateChanged);
+            this.chkTimestamp.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.chkTimestamp_ToggleStateChanged);
             // 
             // chkEnableLongTermValidation
             // 

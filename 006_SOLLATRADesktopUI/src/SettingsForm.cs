@@ -95,21 +95,21 @@ namespace SOLLATRA.Desktop.UI
             txtTimestampServer.Text = timestampUrl;
             // The same rule as both toggle handlers: the URL box is enabled while either timestamp
             // option is on.
-            SetButtons(chkTimestamp.Checked || chkTrailTimestamp.Checked);
+            SetTimestampServerEnabled(chkTimestamp.Checked || chkTrailTimestamp.Checked);
         }
 
-        private void radCheckBox1_ToggleStateChanged(object sender, StateChangedEventArgs args)
+        private void chkTimestamp_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
             // The server URL stays enabled while either timestamp option is on;
             // chkTrailTimestamp_ToggleStateChanged mirrors this, so both handlers must use the
             // same rule.
-            SetButtons(args.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On || chkTrailTimestamp.Checked);
+            SetTimestampServerEnabled(args.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On || chkTrailTimestamp.Checked);
         }
 
-        private void SetButtons(bool @checked)
+        private void SetTimestampServerEnabled(bool enabled)
         {
-            lblTimestampServer.Enabled = @checked;
-            txtTimestampServer.Enabled = @checked;
+            lblTimestampServer.Enabled = enabled;
+            txtTimestampServer.Enabled = enabled;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -180,7 +180,7 @@ namespace SOLLATRA.Desktop.UI
 
         private void chkTrailTimestamp_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            SetButtons(args.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On || chkTimestamp.Checked);
+            SetTimestampServerEnabled(args.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On || chkTimestamp.Checked);
         }
 
         private void btnReset_Click(object sender, EventArgs e)
