@@ -41,10 +41,8 @@ namespace SOLLATRA.Desktop.UI
             {
                 radPageView1.Pages.Remove(radPageViewPage3);
             }
-            var name = _settingsReader.GetSetting("Name");
-            var location = _settingsReader.GetSetting("Location");
-            txtName.Text = name;
-            txtLocation.Text = location;
+            txtName.Text = _settingsReader.GetSetting("Name");
+            txtLocation.Text = _settingsReader.GetSetting("Location");
             var enableLongTermValidation = _settingsReader.GetSetting("EnableLongTermValidation");
             var timestamp = _settingsReader.GetSetting("EnableTimestamp");
             var timestampTrail = _settingsReader.GetSetting("EnableTimestampTrail");
