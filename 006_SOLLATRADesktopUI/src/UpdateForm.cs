@@ -11,14 +11,14 @@ namespace SOLLATRA.Desktop.UI
 {
     public partial class UpdateForm : RadForm
     {
-        private readonly string _tempPath = Environment.ExpandEnvironmentVariables(@"%appdata%\" + BrandResolver.Name + @"\PDFSigner\Updates\");
+        private readonly string _updatesPath = Environment.ExpandEnvironmentVariables(@"%appdata%\" + BrandResolver.Name + @"\PDFSigner\Updates\");
 
 
         public UpdateForm()
         {
             InitializeComponent();
-            if (!Directory.Exists(_tempPath))
-                Directory.CreateDirectory(_tempPath);
+            if (!Directory.Exists(_updatesPath))
+                Directory.CreateDirectory(_updatesPath);
         }
 
         public string DownloadUrl { private get; set; }
@@ -38,7 +38,7 @@ namespace SOLLATRA.Desktop.UI
             {
                 try
                 {
-                    var downloadPath = _tempPath + $"setup_{Version}.exe";
+                    var downloadPath = _updatesPath + $"setup_{Version}.exe";
                     webClient.DownloadProgressChanged += (o, args) =>
                     {
                         radProgressBar1.Value1 = args.ProgressPercentage;
