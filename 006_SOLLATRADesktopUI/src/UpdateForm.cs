@@ -56,7 +56,7 @@ namespace SOLLATRA.Desktop.UI
                             Application.Exit();
                         }
                         catch (Exception) {
-                            RadMessageBox.Show((IWin32Window) this, "De update kan niet worden geopend.",
+                            RadMessageBox.Show(this, "De update kan niet worden geopend.",
                                 "Fout bij het openen", MessageBoxButtons.OK, RadMessageIcon.Error);
                             Close();
                         }
