@@ -38,7 +38,7 @@ namespace SOLLATRA.Desktop.UI
         private void SignatureImagesForm_Load(object sender, EventArgs e)
         {
             Directory.CreateDirectory(_folder);
-            cmbFont.Items.AddRange(FontLister.PostscriptFonts.Select(p => (object)p.WindowsName).ToArray());
+            cmbFont.Items.AddRange(FontLister.PostscriptFonts.Select(p => p.WindowsName).ToArray());
             cmbFont.SelectedIndex = 0;
             chkVisible.Checked = _settingsReader.GetSetting("IsSignatureVisible") != "false";
             chkTransparent.Checked = _settingsReader.GetSetting("IsSignatureImageBackgroundTransparent") == "true";
