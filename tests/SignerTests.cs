@@ -322,8 +322,8 @@ namespace SOLLATRA.Desktop.Tests
         public void CertificateFinderFindsTheCertificateByThumbprintOrGivesAnEmptyOne()
         {
             var finder = Get<ICertificateFinder>();
-            Assert.Equal(TestEnvironment.CertificateThumbprint, finder.GetCertificates(TestEnvironment.CertificateThumbprint).ToX509Certificate2(false).Thumbprint);
-            Assert.Null(finder.GetCertificates(new string('0', 40)).ToX509Certificate2(false));
+            Assert.Equal(TestEnvironment.CertificateThumbprint, finder.GetCertificate(TestEnvironment.CertificateThumbprint).ToX509Certificate2(false).Thumbprint);
+            Assert.Null(finder.GetCertificate(new string('0', 40)).ToX509Certificate2(false));
         }
 
         [Fact]

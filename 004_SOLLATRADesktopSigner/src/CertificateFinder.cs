@@ -6,7 +6,7 @@ namespace SOLLATRA.Desktop.Signer
 {
     public class CertificateFinder : ICertificateFinder
     {
-        public TElX509Certificate GetCertificates(string thumbPrint)
+        public TElX509Certificate GetCertificate(string thumbPrint)
         {
             var winCertStorage = new TElWinCertStorage
             {
@@ -36,13 +36,13 @@ namespace SOLLATRA.Desktop.Signer
 
             // When no certificate matches, an empty certificate object is returned rather than
             // null.
-            TElX509Certificate sertifikat = new TElX509Certificate();
+            TElX509Certificate certificate = new TElX509Certificate();
 
             if (idx >= 0)
             {
-                sertifikat = winCertStorage.GetCertificates(idx);
+                certificate = winCertStorage.GetCertificates(idx);
             }
-            return sertifikat;
+            return certificate;
         }
     }
 }

@@ -113,7 +113,7 @@ namespace SOLLATRA.Desktop.Signer
 
         private TElMemoryCertStorage GetCertificateStorage(ISignatureData signatureData)
         {
-            TElX509Certificate cert = _certificateFinder.GetCertificates(signatureData.ThumbPrint);
+            TElX509Certificate cert = _certificateFinder.GetCertificate(signatureData.ThumbPrint);
 
             TElMemoryCertStorage certStorage = new TElMemoryCertStorage();
             certStorage.Add(cert, false);

@@ -8,6 +8,6 @@ namespace SOLLATRA.Desktop.Signer
       /// </summary>
       public interface ICertificateFinder
     {
-        TElX509Certificate GetCertificates(string thumbPrint);
+        TElX509Certificate GetCertificate(string thumbPrint);
     }
 }
