@@ -19,7 +19,7 @@ namespace SOLLATRA.Desktop.Signer
 {
   public class DocumentValidator : IDocumentValidator
   {
-    private const int DocTimeStampSignatureType = 2;
+    private const int CertifyingSignatureType = 2;
 
     private readonly TElMemoryCRLStorage _mKnownCrLs = new TElMemoryCRLStorage();
     private readonly TElMemoryCertStorage _mTrustedCerts = new TElMemoryCertStorage();
@@ -58,17 +58,14 @@ namespace SOLLATRA.Desktop.Signer
       var result = new SignatureValidationInformation { SignatureValidationDegree = SignatureValidationDegree.Invalid,
         ValidationMessages = new List<IValidationMessageRule>()};
 
-      var sigTextX = sig.SignatureType == DocTimeStampSignatureType ? "certificering" : "handtekening";
-      TElPDFAdvancedPublicKeySecurityHandler x;
-      x = sig.Handler as TElPDFAdvancedPublicKeySecurityHandler;
-      TElPDFAdvancedPublicKeySecurityHandler advancedHandler = null;
-      if (x != null)
+      var signatureKind = sig.SignatureType == CertifyingSignatureType ? "certificering" : "handtekening";
+      var advancedHandler = sig.Handler as TElPDFAdvancedPublicKeySecurityHandler;
+      if (advancedHandler != null)
       {
-        advancedHandler = x;
         if (advancedHandler.PAdESSignatureType == TSBPAdESSignatureType.pastBasic)
         {
           result.ValidationMessages.Add(
-            new ValidationMessageRule {Message = "Basis " + sigTextX, State = SignatureValidationDegree.Valid});
+            new ValidationMessageRule {Message = "Basis " + signatureKind, State = SignatureValidationDegree.Valid});
         }
         else if (advancedHandler.PAdESSignatureType == TSBPAdESSignatureType.pastEnhanced)
         {
@@ -77,7 +74,7 @@ namespace SOLLATRA.Desktop.Signer
         {
           result.ValidationMessages.Add(new ValidationMessageRule
           {
-            Message = "Document tijdstempel " + sigTextX,
+            Message = "Document tijdstempel " + signatureKind,
             State = SignatureValidationDegree.Valid
           });
         }
@@ -85,19 +82,18 @@ namespace SOLLATRA.Desktop.Signer
         {
           result.ValidationMessages.Add(new ValidationMessageRule
           {
-            Message = "Type " + sigTextX + " is onbekend",
+            Message = "Type " + signatureKind + " is onbekend",
             State = SignatureValidationDegree.Unknown
           });
         }
       }
       else
       {
-        var y = sig.Handler as TElPDFPublicKeySecurityHandler;
-        if (y != null)
+        var cryptoHandler = sig.Handler as TElPDFPublicKeySecurityHandler;
+        if (cryptoHandler != null)
         {
           result.ValidationMessages.Add(
-            new ValidationMessageRule {Message = "Basis " + sigTextX, State = SignatureValidationDegree.Valid});
-          TElPDFPublicKeySecurityHandler cryptoHandler = y;
+            new ValidationMessageRule {Message = "Basis " + signatureKind, State = SignatureValidationDegree.Valid});
           if (cryptoHandler.SignatureType == TSBPDFPublicKeySignatureType.pstX509RSASHA1)
           {
             var validationResult = await sig.ValidateAsync();
@@ -132,7 +128,7 @@ namespace SOLLATRA.Desktop.Signer
           {
             result.ValidationMessages.Add(new ValidationMessageRule
             {
-              Message = "Type " + sigTextX + " is onbekend",
+              Message = "Type " + signatureKind + " is onbekend",
               State = SignatureValidationDegree.Unknown
             });
           }
@@ -141,7 +137,7 @@ namespace SOLLATRA.Desktop.Signer
         {
           result.ValidationMessages.Add(new ValidationMessageRule
           {
-            Message = "Type " + sigTextX + " is onbekend",
+            Message = "Type " + signatureKind + " is onbekend",
             State = SignatureValidationDegree.Unknown
           });
         }
@@ -161,19 +157,19 @@ namespace SOLLATRA.Desktop.Signer
         if (advancedHandler.TimestampCount > 0)
           result.ValidationMessages.Add(new ValidationMessageRule
           {
-            Message = UppercaseFirst(sigTextX) + " bevat een tijdstempel",
+            Message = UppercaseFirst(signatureKind) + " bevat een tijdstempel",
             State = SignatureValidationDegree.Valid
           });
         else if (advancedHandler.PAdESSignatureType == TSBPAdESSignatureType.pastDocumentTimestamp)
           result.ValidationMessages.Add(new ValidationMessageRule
           {
-            Message = UppercaseFirst(sigTextX) + " bevat een tijdstempel (LTV)",
+            Message = UppercaseFirst(signatureKind) + " bevat een tijdstempel (LTV)",
             State = SignatureValidationDegree.Valid
           });
         else
           result.ValidationMessages.Add(new ValidationMessageRule
           {
-            Message = UppercaseFirst(sigTextX) + " bevat geen tijdstempel",
+            Message = UppercaseFirst(signatureKind) + " bevat geen tijdstempel",
             State = SignatureValidationDegree.Unknown
           });
         if (advancedHandler.ValidationDetails == TSBCMSAdvancedSignatureValidity.casvUnknown || revalidate)
@@ -315,7 +311,7 @@ namespace SOLLATRA.Desktop.Signer
       certValidator.AddKnownCertificates(basicHandler.Certificates);
       var validationTime = DateTime.Now;
       var cvr = TSBCertificateValidity.cvInvalid;
-      var cvrEx = (int) 0;
+      var cvrEx = 0;
       certValidator.Validate(basicHandler.Certificates.get_Certificates(idx), null, false, validationTime, ref cvr,
         ref cvrEx);
 
@@ -450,19 +446,17 @@ namespace SOLLATRA.Desktop.Signer
       handler.OnCertValidatorPrepared += handler_OnCertValidatorPrepared;
     }
 
-    private async Task ExtractRevInfo(TElPDFDocument mCurrDoc)
+    private async Task ExtractRevInfo(TElPDFDocument pdfDocument)
     {
-      if (mCurrDoc != null)
+      if (pdfDocument != null)
       {
         _mDocRevInfo = new TElPDFPublicKeyRevocationInfo();
-        for (var i = 0; i < mCurrDoc.SignatureCount; i++)
+        for (var i = 0; i < pdfDocument.SignatureCount; i++)
         {
-          var sig = await mCurrDoc.GetSignatureEntryAsync(i);
-          TElPDFAdvancedPublicKeySecurityHandler x;
-          x = sig.Handler as TElPDFAdvancedPublicKeySecurityHandler;
-          if (x != null)
+          var sig = await pdfDocument.GetSignatureEntryAsync(i);
+          var handler = sig.Handler as TElPDFAdvancedPublicKeySecurityHandler;
+          if (handler != null)
           {
-            var handler = x;
             await handler.CMS.ExtractAllCertificatesAsync(_mDocRevInfo.Certificates);
             for (var j = 0; j < handler.CMS.CRLs.Count; j++)
             {
