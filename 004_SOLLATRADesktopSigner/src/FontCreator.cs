@@ -24,9 +24,9 @@ namespace SOLLATRA.Desktop.Signer
             char[] chars = Encoding.Unicode.GetChars(bytes);
             for (int idx = 0; idx <= chars.Length - 1; idx++)
             {
-                int ws = (int) Strings.AscW(chars[idx]);
-                ushort gl = font.CharacterToGlyphMap[(int) ws];
-                used.Add(gl);
+                int charCode = Strings.AscW(chars[idx]);
+                ushort glyphIndex = font.CharacterToGlyphMap[charCode];
+                used.Add(glyphIndex);
             }
 
             return font.ComputeSubset(used);
@@ -37,15 +37,15 @@ namespace SOLLATRA.Desktop.Signer
         /// encoding, reading metrics from an embedded resource named after the file without dots,
         /// in lower case.
         /// </summary>
-        public void AddTrueTypeFont(string fontName, string text, TElPDFSignatureWidgetProps wid)
+        public void AddTrueTypeFont(string fontName, string text, TElPDFSignatureWidgetProps widgetProps)
         {
             var signatureFont = new TElPDFCompositeFont();
             var cidFont = new TElPDFCIDFont();
             var cidSystemInfo = new TElPDFCIDSystemInfo();
             var cidFontDescriptor = new TElPDFCIDFontDescriptor();
-            string destinationFileName = Environment.GetFolderPath(Environment.SpecialFolder.Fonts) + "\\" + fontName;
+            string fontFileName = Environment.GetFolderPath(Environment.SpecialFolder.Fonts) + "\\" + fontName;
             // The font is read from the system fonts folder, so it must be installed there.
-            cidFontDescriptor.FontFile2 = CreateSubSet(text, new Uri(destinationFileName));
+            cidFontDescriptor.FontFile2 = CreateSubSet(text, new Uri(fontFileName));
             string resName = fontName.Replace(".", string.Empty);
             // With no metrics resource, the descriptor keeps its defaults and no width or CID map
             // is set.
@@ -54,100 +54,100 @@ namespace SOLLATRA.Desktop.Signer
             if (metricData != null)
             {
                 // Two bytes per code point cover the whole 16-bit range, 65536 times 2 bytes.
-                var widths = new byte[131072];
+                var cidToGidMap = new byte[131072];
                 cidFontDescriptor.Flags = 32;
                 var nf = new NumberFormatInfo {NumberDecimalSeparator = "."};
-                using (var str = new MemoryStream(metricData))
+                using (var metricStream = new MemoryStream(metricData))
                 {
-                    var sr = new StreamReader(str);
+                    var sr = new StreamReader(metricStream);
                     while (true)
                     {
-                        string st = sr.ReadLine();
+                        string line = sr.ReadLine();
 
-                        if (st == null)
+                        if (line == null)
                         {
                             break;
                         }
 
-                        st = st.Trim();
+                        line = line.Trim();
 
-                        if (st == string.Empty)
+                        if (line == string.Empty)
                         {
                             continue;
                         }
 
-                        string[] sa = st.Split(' ');
+                        string[] fields = line.Split(' ');
 
-                        if (sa.Length < 2)
+                        if (fields.Length < 2)
                         {
                             continue;
                         }
 
-                        if (sa[0] == "U")
+                        if (fields[0] == "U")
                         {
-                            if (sa.Length < 11)
+                            if (fields.Length < 11)
                             {
                                 continue;
                             }
 
                             // A "U" line needs at least 11 fields; field 1 is the code point,
                             // field 4 the width and field 10 the glyph index.
-                            int v = int.Parse(sa[1]);
-                            int num = int.Parse(sa[4]);
+                            int codePoint = int.Parse(fields[1]);
+                            int width = int.Parse(fields[4]);
 
-                            if (v >= 0)
+                            if (codePoint >= 0)
                             {
-                                int index = int.Parse(sa[10]);
+                                int index = int.Parse(fields[10]);
 
-                                if (v >= 0 && v < 65535 && index > 0)
+                                if (codePoint >= 0 && codePoint < 65535 && index > 0)
                                 {
                                     // The glyph index is stored big-endian, so code 65 maps to
                                     // bytes 130 and 131.
-                                    widths[(v * 2)] = (byte) ((index >> 8) & 0xff);
-                                    widths[(v * 2) + 1] = (byte) ((index & 0xff));
-                                    cidFont.W.Add(v, num);
+                                    cidToGidMap[(codePoint * 2)] = (byte) ((index >> 8) & 0xff);
+                                    cidToGidMap[(codePoint * 2) + 1] = (byte) ((index & 0xff));
+                                    cidFont.W.Add(codePoint, width);
                                 }
 
-                                if (sa.Length > 13)
+                                if (fields.Length > 13)
                                 {
                                     // Code point 88 is 'X', whose field 13 supplies XHeight.
-                                    if (v == 88)
+                                    if (codePoint == 88)
                                     {
-                                        cidFontDescriptor.XHeight = int.Parse(sa[13]);
+                                        cidFontDescriptor.XHeight = int.Parse(fields[13]);
                                     }
                                 }
                             }
 
                             // Only the .notdef entry sets MissingWidth, and only the first one
                             // found counts.
-                            if (sa[7] != ".notdef")
+                            if (fields[7] != ".notdef")
                             {
                                 continue;
                             }
 
                             if (cidFontDescriptor.MissingWidth == 0)
                             {
-                                cidFontDescriptor.MissingWidth = num;
+                                cidFontDescriptor.MissingWidth = width;
                             }
 
                             continue;
                         }
 
-                        if (sa[0] == "FontName")
+                        if (fields[0] == "FontName")
                         {
-                            cidFontDescriptor.FontName = sa[1];
+                            cidFontDescriptor.FontName = fields[1];
                             continue;
                         }
 
-                        if (sa[0] == "Weight")
+                        if (fields[0] == "Weight")
                         {
                             // Weight only guesses StemV when no value is set yet; a later StdVW
                             // line still overwrites it.
                             if (cidFontDescriptor.StemV == 0)
                             {
-                                st = sa[1].ToLower();
+                                line = fields[1].ToLower();
 
-                                if (st == "bold" | st == "black")
+                                if (line == "bold" | line == "black")
                                 {
                                     cidFontDescriptor.StemV = 120;
                                 }
@@ -160,11 +160,11 @@ namespace SOLLATRA.Desktop.Signer
                             continue;
                         }
 
-                        if (sa[0] == "ItalicAngle")
+                        if (fields[0] == "ItalicAngle")
                         {
                             // Parsed with a dot separator so metrics read the same under any
                             // culture; the angle is truncated to an integer.
-                            cidFontDescriptor.ItalicAngle = (int) (double.Parse(sa[1], nf));
+                            cidFontDescriptor.ItalicAngle = (int) (double.Parse(fields[1], nf));
 
                             if (cidFontDescriptor.ItalicAngle != 0)
                             {
@@ -174,21 +174,21 @@ namespace SOLLATRA.Desktop.Signer
                             continue;
                         }
 
-                        if (sa[0] == "Ascender")
+                        if (fields[0] == "Ascender")
                         {
-                            cidFontDescriptor.Ascent = int.Parse(sa[1]);
+                            cidFontDescriptor.Ascent = int.Parse(fields[1]);
                             continue;
                         }
 
-                        if (sa[0] == "Descender")
+                        if (fields[0] == "Descender")
                         {
-                            cidFontDescriptor.Descent = int.Parse(sa[1]);
+                            cidFontDescriptor.Descent = int.Parse(fields[1]);
                             continue;
                         }
 
-                        if (sa[0] == "IsFixedPitch")
+                        if (fields[0] == "IsFixedPitch")
                         {
-                            if (sa[1] == "true")
+                            if (fields[1] == "true")
                             {
                                 cidFontDescriptor.Flags |= 1;
                             }
@@ -196,31 +196,31 @@ namespace SOLLATRA.Desktop.Signer
                             continue;
                         }
 
-                        if (sa[0] == "FontBBox")
+                        if (fields[0] == "FontBBox")
                         {
-                            if (sa.Length >= 5)
+                            if (fields.Length >= 5)
                             {
-                                cidFontDescriptor.FontBBoxX1 = int.Parse(sa[1]);
-                                cidFontDescriptor.FontBBoxY1 = int.Parse(sa[2]);
-                                cidFontDescriptor.FontBBoxX2 = int.Parse(sa[3]);
-                                cidFontDescriptor.FontBBoxY2 = int.Parse(sa[4]);
+                                cidFontDescriptor.FontBBoxX1 = int.Parse(fields[1]);
+                                cidFontDescriptor.FontBBoxY1 = int.Parse(fields[2]);
+                                cidFontDescriptor.FontBBoxX2 = int.Parse(fields[3]);
+                                cidFontDescriptor.FontBBoxY2 = int.Parse(fields[4]);
                             }
 
                             continue;
                         }
 
-                        if (sa[0] == "CapHeight")
+                        if (fields[0] == "CapHeight")
                         {
-                            cidFontDescriptor.CapHeight = int.Parse(sa[1]);
+                            cidFontDescriptor.CapHeight = int.Parse(fields[1]);
                             continue;
                         }
 
-                        if (sa[0] != "StdVW")
+                        if (fields[0] != "StdVW")
                         {
                             continue;
                         }
 
-                        cidFontDescriptor.StemV = int.Parse(sa[1]);
+                        cidFontDescriptor.StemV = int.Parse(fields[1]);
                     }
 
                     sr.Close();
@@ -231,7 +231,7 @@ namespace SOLLATRA.Desktop.Signer
                         cidFontDescriptor.MissingWidth = 600;
                     }
 
-                    cidFont.CIDToGIDMapData = widths;
+                    cidFont.CIDToGIDMapData = cidToGidMap;
                 }
             }
 
@@ -250,10 +250,10 @@ namespace SOLLATRA.Desktop.Signer
 
             // All four font objects are registered with the widget so each can be written to the
             // document.
-            wid.AddFont(signatureFont);
-            wid.AddFont(cidFont);
-            wid.AddFontObject(cidSystemInfo);
-            wid.AddFontObject(cidFontDescriptor);
+            widgetProps.AddFont(signatureFont);
+            widgetProps.AddFont(cidFont);
+            widgetProps.AddFontObject(cidSystemInfo);
+            widgetProps.AddFontObject(cidFontDescriptor);
         }
     }
 }

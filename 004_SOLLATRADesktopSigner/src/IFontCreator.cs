@@ -11,6 +11,6 @@ namespace SOLLATRA.Desktop.Signer
     {
         byte[] CreateSubSet(string sourceText, Uri fontUri);
 
-        void AddTrueTypeFont(string fontName, string text, TElPDFSignatureWidgetProps wid);
+        void AddTrueTypeFont(string fontName, string text, TElPDFSignatureWidgetProps widgetProps);
     }
 }
