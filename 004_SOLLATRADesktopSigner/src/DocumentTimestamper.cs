@@ -14,7 +14,7 @@ namespace SOLLATRA.Desktop.Signer
         /// <summary>
         /// Algorithm identifier used both for the signature hash and for the timestamp request.
         /// </summary>
-        private const int Sha256Algorithm = 28932;
+        private const int Sha256Algorithm = SBConstants.Unit.SB_ALGORITHM_DGST_SHA256;
 
         /// <summary>
         /// Adds an invisible document timestamp as a new signature, fetched from timestampUrl when

@@ -18,7 +18,7 @@ namespace SOLLATRA.Desktop.Signer
         /// Numeric SecureBlackbox algorithm identifier used here for SHA-256; the library takes an
         /// int rather than an enum for this property.
         /// </summary>
-        private const int Sha256HashAlgorithm = 28932;
+        private const int Sha256HashAlgorithm = SBConstants.Unit.SB_ALGORITHM_DGST_SHA256;
 
         public async Task UpdateSignature(Stream streamBuffer, TElCustomCertStorage certStorage)
         {
