@@ -212,9 +212,9 @@ namespace SOLLATRA.Desktop.Signer
                     height = fontPixelSize.Height;
                 }
 
-                double rfont = _converter.ConvertColor(Convert.ToInt16(signatureData.TextSignatureProperties.FontColor.R));
-                double gfont = _converter.ConvertColor(Convert.ToInt16(signatureData.TextSignatureProperties.FontColor.G));
-                double bfont = _converter.ConvertColor(Convert.ToInt16(signatureData.TextSignatureProperties.FontColor.B));
+                double rfont = _converter.ConvertColor(signatureData.TextSignatureProperties.FontColor.R);
+                double gfont = _converter.ConvertColor(signatureData.TextSignatureProperties.FontColor.G);
+                double bfont = _converter.ConvertColor(signatureData.TextSignatureProperties.FontColor.B);
 
                 // Text offsets are fixed fractions of the box; Y uses 1.5 times topOffset.
                 double topOffset = height*0.2061;

@@ -14,8 +14,8 @@ namespace SOLLATRA.Desktop.Signer
     public class SignatureExtractor : ISignatureExtractor
     {
         /// <summary>
-        /// SecureBlackbox reports the signature type as an enum; casting it to int and comparing
-        /// against 2 is how a certification signature is told apart from an ordinary one.
+        /// SecureBlackbox reports the signature type as a short code; comparing it against 2 is
+        /// how a certification signature is told apart from an ordinary one.
         /// </summary>
         private const int CertifyingSignatureType = 2;
 
@@ -86,7 +86,7 @@ namespace SOLLATRA.Desktop.Signer
                         PageHeight = pageHeight,
                         PageWidth = pageWidth,
                         IsVisible = !signature.Invisible,
-                        Certified = ((int)signature.SignatureType == CertifyingSignatureType)
+                        Certified = (signature.SignatureType == CertifyingSignatureType)
                     };
                     signatureList.Add(sig);
                 }
