@@ -114,8 +114,7 @@ namespace SOLLATRA.Desktop.Signer
         int? FieldIndex { get; set; }
 
         /// <summary>
-        /// Metadata is the only member here without a doc comment; it carries an IMetadata
-        /// alongside the signing inputs.
+        /// Carries an IMetadata alongside the signing inputs.
         /// </summary>
         IMetadata Metadata { get; set; }
     }

@@ -113,8 +113,8 @@ namespace SOLLATRA.Desktop.Signer
         public int? FieldIndex { get; set; }
 
         /// <summary>
-        /// Metadata is the only member here without a doc comment; it carries an IMetadata
-        /// alongside the signing inputs and is passed through unchanged by this class.
+        /// Carries an IMetadata alongside the signing inputs; it is passed through unchanged by
+        /// this class.
         /// </summary>
         public IMetadata Metadata { get; set; }
     }
