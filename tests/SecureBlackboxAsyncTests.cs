@@ -82,7 +82,7 @@ namespace SOLLATRA.Desktop.Tests
         {
             ["TElPDFDocument_AsyncExtensions"] = (3, async () => await new PdfDocument().AddSignatureAsync()),
             ["TElPDFSignature_AsyncExtensions"] = (true, async () => await new PdfSignature().ValidateAsync()),
-            ["TElCAdESSignatureProcessor.Async"] = (true, async () => await new CAdES().IsBESAsync()),
+            ["TElCAdESSignatureProcessor_AsyncExtensions"] = (true, async () => await new CAdES().IsBESAsync()),
             ["TElOCSPServer_AsyncExtensions"] = (1, async () => await new Ocsp().ProcessRequestAsync(new byte[1], new ByRefParam<byte[]>())),
             ["TElAuthenticodeSigner_AsyncExtensions"] = (9, async () => await new AuthSigner().OpenFileAsync("setup.exe")),
             ["TElAuthenticodeVerifier_AsyncExtensions"] = (new DateTime(2024, 5, 6), async () => await new AuthVerifier().GetTimestampAsync(6)),
