@@ -345,9 +345,9 @@ namespace SOLLATRA.Desktop.UI
                                                 // rewound before sending. The Length header is read
                                                 // from the same stream.
                                                 _activeStream.Position = 0;
-                                                SetGetDigitalServicesPdfDocumentServiceClientHeader("DocumentId", DigitalServices.DocumentId);
-                                                SetGetDigitalServicesPdfDocumentServiceClientHeader("MessageId", DigitalServices.MessageId);
-                                                SetGetDigitalServicesPdfDocumentServiceClientHeader("Length", _activeStream.Length);
+                                                AddDigitalServicesHeader("DocumentId", DigitalServices.DocumentId);
+                                                AddDigitalServicesHeader("MessageId", DigitalServices.MessageId);
+                                                AddDigitalServicesHeader("Length", _activeStream.Length);
 
                                                 WithoutSynchronizationContext(() => pdfDocumentServiceClient.SendDocument(_activeStream));
 

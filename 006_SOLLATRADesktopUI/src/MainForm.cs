@@ -262,12 +262,12 @@ namespace SOLLATRA.Desktop.UI
 
             // Fallback when the configured image is missing: the first PNG in directory
             // enumeration order, which is not guaranteed to be alphabetical.
-            var serverFile = Directory.GetFiles(_path + SignatureImages, "*.png").FirstOrDefault();
-            if (!string.IsNullOrEmpty(serverFile))
+            var firstImageFile = Directory.GetFiles(_path + SignatureImages, "*.png").FirstOrDefault();
+            if (!string.IsNullOrEmpty(firstImageFile))
             {
-                var defaultImage = new DefaultImage { Image = File.ReadAllBytes(serverFile) };
+                var defaultImage = new DefaultImage { Image = File.ReadAllBytes(firstImageFile) };
 
-                var textFileProperties = GetTextFileProperties(serverFile);
+                var textFileProperties = GetTextFileProperties(firstImageFile);
                 if (textFileProperties != null && textFileProperties.Length > 0)
                     defaultImage.TextSignatureProperties = (ITextSignatureProperties)_serializer.DeSerialize(textFileProperties);
                 return defaultImage;
@@ -436,7 +436,7 @@ namespace SOLLATRA.Desktop.UI
                     // be added inside it and before the call, or they are not sent.
                     using (var scope = new OperationContextScope(digitalServicesPdfDocumentService.InnerChannel))
                     {
-                        SetGetDigitalServicesPdfDocumentServiceClientHeader("DocumentId", DigitalServices.DocumentId);
+                        AddDigitalServicesHeader("DocumentId", DigitalServices.DocumentId);
                         Stream pdfDocumentStream = null;
                         WithoutSynchronizationContext(() => pdfDocumentStream = digitalServicesPdfDocumentService.GetDocument());
                         using (var fileStream = new FileStream(outputFile, FileMode.Create))
@@ -481,8 +481,8 @@ namespace SOLLATRA.Desktop.UI
                             {
                                 // The heartbeat sends the current token and message id as headers,
                                 // not the document id.
-                                SetGetDigitalServicesPdfDocumentServiceClientHeader("Token", DigitalServices.Token);
-                                SetGetDigitalServicesPdfDocumentServiceClientHeader("MessageId", DigitalServices.MessageId);
+                                AddDigitalServicesHeader("Token", DigitalServices.Token);
+                                AddDigitalServicesHeader("MessageId", DigitalServices.MessageId);
                                 // The returned token replaces the stored one, so the next tick and
                                 // any later client use it as both header and password.
                                 WithoutSynchronizationContext(() => DigitalServices.Token = digitalServicesPdfDocumentService.SessionHeartBeat());
@@ -500,7 +500,7 @@ namespace SOLLATRA.Desktop.UI
         /// Only valid inside an OperationContextScope; outside one, OperationContext.Current is
         /// null.
         /// </summary>
-        private static void SetGetDigitalServicesPdfDocumentServiceClientHeader(string name, object value)
+        private static void AddDigitalServicesHeader(string name, object value)
         {
             // All custom headers share one namespace, which the service must expect.
             OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader(name, "urn:zalmevel:ws:messageheaders", value));
@@ -594,7 +594,7 @@ namespace SOLLATRA.Desktop.UI
                 // when it is chosen.
                 using (var stream = new MemoryStream(_imageResizer.ScaleImage(imageBytes, 145, 55)))
                 {
-                    RadGalleryItem listViewItem = new RadGalleryItem
+                    RadGalleryItem galleryItem = new RadGalleryItem
                     {
                         // The image reads its stream while it lives, so it gets a copy that is not disposed.
                         Image = Image.FromStream(new MemoryStream(stream.ToArray())),
@@ -608,14 +608,14 @@ namespace SOLLATRA.Desktop.UI
 
                     // Reapplies the stored choice so the preview panel matches the gallery after a
                     // rebind.
-                    if (Path.GetFileName(file) == chosenSignature) SetSelectedSignatureImage(listViewItem);
+                    if (Path.GetFileName(file) == chosenSignature) SetSelectedSignatureImage(galleryItem);
 
-                    listViewItem.Click += (sender, args) =>
+                    galleryItem.Click += (sender, args) =>
                     {
-                        SetSelectedSignatureImage(listViewItem);
+                        SetSelectedSignatureImage(galleryItem);
                     };
 
-                    galImages.Items.Add(listViewItem);
+                    galImages.Items.Add(galleryItem);
                 }
             }
 
@@ -633,12 +633,12 @@ namespace SOLLATRA.Desktop.UI
 
         }
 
-        private void SetSelectedSignatureImage(RadElement listViewItem)
+        private void SetSelectedSignatureImage(RadElement galleryItem)
         {
-            if (listViewItem == null) throw new ArgumentNullException(nameof(listViewItem));
+            if (galleryItem == null) throw new ArgumentNullException(nameof(galleryItem));
             // Persists the choice before reloading, because GetDefaultImage reads it back from
             // settings.
-            _settingsReader.SetSetting("DefaultImage", listViewItem.Tag.ToString());
+            _settingsReader.SetSetting("DefaultImage", galleryItem.Tag.ToString());
             SetDefaultImage();
             // The preview panel gets the new image and repaints right away.
             _resizablePanel.DefaultImage = DefaultImage;
