@@ -270,18 +270,18 @@ namespace SOLLATRA.Desktop.UI
                 pageSignatureTreeView.Nodes.Clear();
 
                 // Tree pages are one-based. The stored signature PageNumber is zero-based, hence
-                // the y - 1.
-                for (int x = 1; x <= _pageCount; x++)
+                // the capturedPage - 1.
+                for (int page = 1; page <= _pageCount; page++)
                 {
-                    RadTreeNode treeNode = new RadTreeNode("Pagina " + x, Resources.blank, true)
+                    RadTreeNode treeNode = new RadTreeNode("Pagina " + page, Resources.blank, true)
                     {
-                        Tag = x
+                        Tag = page
                     };
 
-                    // The loop variable is copied into y so the Where lambda captures a stable
-                    // value.
-                    int y = x;
-                    foreach (SignaturePicturebox signaturePicturebox in _fields.Where(p => !p.Signature.IsEmpty && p.Signature.PageNumber.Equals(y - 1)))
+                    // The loop variable is copied into capturedPage so the Where lambda captures a
+                    // stable value.
+                    int capturedPage = page;
+                    foreach (SignaturePicturebox signaturePicturebox in _fields.Where(p => !p.Signature.IsEmpty && p.Signature.PageNumber.Equals(capturedPage - 1)))
                     {
                         var color = Color.Gray;
 
@@ -693,7 +693,7 @@ namespace SOLLATRA.Desktop.UI
 
                             ITextSignatureProperties textSignatureProperties = _resizablePanel.DefaultImage.TextSignatureProperties;
 
-                            bool isVisible = chkNoImage.Checked;
+                            bool invisibleSignature = chkNoImage.Checked;
                             bool transparentBackground = chkTransparentBackground.Checked;
 
                             var enableLongTermValidation = _settingsReader.GetSetting("EnableLongTermValidation");
@@ -729,7 +729,7 @@ namespace SOLLATRA.Desktop.UI
                                 EnableLongTermValidation = enableLongTermValidationBool,
                                 UseTrialTimestamp = enableTimestampTrialBool,
                                 ImageTransparentBackground = transparentBackground,
-                                InvisibleSignature = isVisible,
+                                InvisibleSignature = invisibleSignature,
                                 TextSignatureProperties = textSignatureProperties,
                                 PdfConversionType = PdfConversionType(),
                                 FieldIndex = signatureBox.Signature.FieldIndex,
