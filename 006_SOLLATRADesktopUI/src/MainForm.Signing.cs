@@ -179,7 +179,7 @@ namespace SOLLATRA.Desktop.UI
                         !string.IsNullOrEmpty(((SignForm) o).CommonName))
                     {
                         var localSignForm = (SignForm) o;
-                        var thumbPrint = ((SignForm) o).Thumbprint;
+                        var thumbPrint = localSignForm.Thumbprint;
                         var image = _resizablePanel.DefaultImage?.Image;
                         // The rectangle taken at drag time is replaced by the resizable panel's
                         // final bounds. Any move or resize the user made in the position tab is
@@ -627,10 +627,10 @@ namespace SOLLATRA.Desktop.UI
                                 {
                                     try
                                     {
-                                        using var ia = new ImageAttributes();
+                                        using var imageAttributes = new ImageAttributes();
                                         // White is made transparent in the preview. This only
                                         // affects the on-screen drag, not the signed image.
-                                        ia.SetColorKey(Color.White, Color.White);
+                                        imageAttributes.SetColorKey(Color.White, Color.White);
 
                                         e.Graphics.DrawImage(
                                             img,
@@ -640,7 +640,7 @@ namespace SOLLATRA.Desktop.UI
                                             rec.Width,
                                             rec.Height,
                                             GraphicsUnit.Pixel,
-                                            ia);
+                                            imageAttributes);
                                     }
                                     catch (Exception)
                                     {
@@ -718,14 +718,12 @@ namespace SOLLATRA.Desktop.UI
 
             _currentPage = index;
 
-            foreach (var signaturePictureBox in _fields)
+            foreach (var field in _fields)
             {
-                var field = signaturePictureBox;
-
                 // Field controls are only shown on their own page, and are hidden entirely while a
                 // placement is pending. This stops clicks on them from hitting the resizable
                 // panel.
-                if (signaturePictureBox.Signature.PageNumber.Equals(_currentPage) &&
+                if (field.Signature.PageNumber.Equals(_currentPage) &&
                     tabPosition.Visibility != ElementVisibility.Visible)
                 {
                     pagePictureBox.Controls.Add(field);
@@ -803,8 +801,8 @@ namespace SOLLATRA.Desktop.UI
         {
             // The update check runs on a plain thread so it does not block Shown. CheckForUpdates
             // must marshal any UI access itself.
-            var process = new System.Threading.Thread(CheckForUpdates);
-            process.Start();
+            var updateThread = new System.Threading.Thread(CheckForUpdates);
+            updateThread.Start();
         }
 
         private async void MainForm_Shown(object sender, EventArgs e)
