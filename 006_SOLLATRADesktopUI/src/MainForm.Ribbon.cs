@@ -37,9 +37,9 @@ namespace SOLLATRA.Desktop.UI
                 // The GUID is the registered COM class ID for Outlook, so this starts or attaches
                 // to the installed Outlook through COM; if no such class is registered, the call
                 // throws and the catch below reports it.
-                var oApp = (Microsoft.Office.Interop.Outlook.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("0006F03A-0000-0000-C000-000000000046")));
+                var outlook = (Microsoft.Office.Interop.Outlook.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("0006F03A-0000-0000-C000-000000000046")));
 
-                if (oApp.Application == null)
+                if (outlook.Application == null)
                 {
                     RadMessageBox.Show("Deze optie kan alleen worden gebruikt als Microsoft Outlook op uw PC is geïnstalleerd", "Outlook", MessageBoxButtons.OK, RadMessageIcon.Error);
                 }
@@ -47,7 +47,7 @@ namespace SOLLATRA.Desktop.UI
                 {
                     // The brand folder, its PDFSigner subfolder and the Temp subfolder that
                     // tempFileName points into are created here if they do not exist yet.
-                    CheckFileExists();
+                    CreateTempFolders();
                     // Example: with BrandResolver.Name "X" and _activeFile "C:\docs\a.pdf" this
                     // expands to "...\AppData\Roaming\X\PDFSigner\Temp\a.pdf". Any earlier file of
                     // the same name is overwritten.
@@ -63,14 +63,14 @@ namespace SOLLATRA.Desktop.UI
                         // the complete file when it attaches it by path.
                         file.Flush(true);
                     }
-                    dynamic oMsg = oApp.CreateItem(Microsoft.Office.Interop.Outlook.OlItemType.olMailItem);
-                    oMsg.Subject = "";
-                    oMsg.To = "";
-                    oMsg.Attachments.Add(tempFileName, Microsoft.Office.Interop.Outlook.OlAttachmentType.olByValue,
+                    dynamic mailItem = outlook.CreateItem(Microsoft.Office.Interop.Outlook.OlItemType.olMailItem);
+                    mailItem.Subject = "";
+                    mailItem.To = "";
+                    mailItem.Attachments.Add(tempFileName, Microsoft.Office.Interop.Outlook.OlAttachmentType.olByValue,
                         System.Type.Missing, System.Type.Missing);
                     // Passing false opens the message without blocking, so the form returns to the
                     // user while the mail window stays open.
-                    oMsg.Display(false);
+                    mailItem.Display(false);
                 }
             }
             catch
@@ -82,7 +82,7 @@ namespace SOLLATRA.Desktop.UI
             HideLoading();
         }
 
-        private void CheckFileExists()
+        private void CreateTempFolders()
         {
             if (!Directory.Exists(Environment.ExpandEnvironmentVariables("%appdata%\\" + BrandResolver.Name)))
                 Directory.CreateDirectory(Environment.ExpandEnvironmentVariables("%appdata%\\" + BrandResolver.Name));
