@@ -18,17 +18,17 @@ namespace SOLLATRA.Desktop.UI
     {
         private void imageGenerateWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            dynamic dynamicAuxArgs = e.Argument;
+            dynamic job = e.Argument;
             // A From/To range differing means all thumbnails are wanted; equal values render just
             // that one page.
-            if ((dynamicAuxArgs.From != dynamicAuxArgs.To))
+            if ((job.From != job.To))
             {
                 // The "%d" in the file name pattern stands for the page number of each rendered
                 // thumbnail, at the same size 18 as the single-page case.
-                PdfPageImage.GetImages(pageListView, 18, dynamicAuxArgs.Path, _tempPath + this._tempKeyGuid + "_%d.tmp", this._cancellationTokenSource);
+                PdfPageImage.GetImages(pageListView, 18, job.Path, _tempPath + this._tempKeyGuid + "_%d.tmp", this._cancellationTokenSource);
                 return;
             }
-            PdfPageImage.GetImage(dynamicAuxArgs.From, 18, dynamicAuxArgs.Path, _tempPath + this._tempKeyGuid + "_" + dynamicAuxArgs.From + ".tmp", this._cancellationTokenSource, pageListView);
+            PdfPageImage.GetImage(job.From, 18, job.Path, _tempPath + this._tempKeyGuid + "_" + job.From + ".tmp", this._cancellationTokenSource, pageListView);
         }
 
         /// <summary>
@@ -38,11 +38,11 @@ namespace SOLLATRA.Desktop.UI
         /// <param name="e">The <see cref="DoWorkEventArgs"/> instance containing the event data.</param>
         private void pageImageGenerateWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            dynamic dynamicAuxArgs = e.Argument;
+            dynamic job = e.Argument;
             // The "110" prefix keeps full-size page images apart from 18-size thumbnails of the
             // same page, so neither overwrites the other.
-            var fileName = _tempPath + this._tempKeyGuid + "110_" + dynamicAuxArgs.From + ".tmp";
-            PdfPageImage.GetImage(dynamicAuxArgs.From, 110, dynamicAuxArgs.Path, fileName, this._cancellationTokenSource, null, pagePictureBox);
+            var fileName = _tempPath + this._tempKeyGuid + "110_" + job.From + ".tmp";
+            PdfPageImage.GetImage(job.From, 110, job.Path, fileName, this._cancellationTokenSource, null, pagePictureBox);
         }
 
         private void openFileDialog1_FileOk(object sender, CancelEventArgs e)
@@ -56,11 +56,11 @@ namespace SOLLATRA.Desktop.UI
         /// <param name="pdfStream">The PDF stream.</param>
         private void CheckConformance(Stream pdfStream)
         {
-            var list = this._pdfArchiveConverter.GetFormat(pdfStream);
+            var format = this._pdfArchiveConverter.GetFormat(pdfStream);
 
             // A PDF/A-2b document opens read-only, because signing or editing would break its
             // conformance; any other document can be edited.
-            if (list == Tools.PdfConversionType.PdfA2B)
+            if (format == Tools.PdfConversionType.PdfA2B)
             {
                 this.DisableEdit();
             }
