@@ -45,36 +45,34 @@ namespace SOLLATRA.Desktop.UI
                     ShowLoading("Bezig met plaatsen " + i + " van " + _multiFiles.Length, true);
                     var fileName = Path.GetFileName(localFile);
 
-                    var f = BindingModule.CurrentKernel.Get<MainProfileForm>();
-                    f.Closed += (o, args) =>
+                    var profileForm = BindingModule.CurrentKernel.Get<MainProfileForm>();
+                    profileForm.Closed += (o, args) =>
                     {
                         // Closing the dialog without a signature ends the whole batch, not just
                         // this file.
-                        _breakSigning = !f.Signed;
+                        _breakSigning = !profileForm.Signed;
                     };
-
-                    var localMultiFile = file;
 
                     // Signing starts only once the dialog is visible, so it can show progress and
                     // its result. The output file overwrites any same-named file in the target
                     // folder, and the copy is signed in place in that stream.
-                    f.Shown += (o, args) =>
+                    profileForm.Shown += (o, args) =>
                     {
                         using (var toStream = File.Create(_multiFileOutput + "\\" + fileName))
                         {
-                            using (var fromStream = File.OpenRead(localMultiFile))
+                            using (var fromStream = File.OpenRead(localFile))
                             {
                                 fromStream.CopyTo(toStream);
 
-                                f.SignDocument(toStream, profile);
+                                profileForm.SignDocument(toStream, profile);
                             }
                         }
                     };
 
                     // Modal: the loop waits here until this file's dialog closes before deleting
                     // or moving on.
-                    f.ShowDialog(this);
-                    f.Dispose();
+                    profileForm.ShowDialog(this);
+                    profileForm.Dispose();
 
                     // Runs even when the dialog was closed unsigned, because _breakSigning is only
                     // checked at the next iteration.
@@ -111,12 +109,12 @@ namespace SOLLATRA.Desktop.UI
             }
             else
             {
-                var f = BindingModule.CurrentKernel.Get<MainProfileForm>();
+                var profileForm = BindingModule.CurrentKernel.Get<MainProfileForm>();
                 // Only a completed signature reloads the document and signature panel; a cancelled
                 // dialog leaves the view as it was.
-                f.Closed += async (o, args) =>
+                profileForm.Closed += async (o, args) =>
                 {
-                    if (!f.Signed)
+                    if (!profileForm.Signed)
                         return;
 
                     // The document now holds unsaved signed content.
@@ -131,39 +129,39 @@ namespace SOLLATRA.Desktop.UI
                     ShowDocumentProfiles();
                 };
 
-                f.Shown += (o, args) =>
+                profileForm.Shown += (o, args) =>
                 {
-                    f.SignDocument(_activeStream, profile);
+                    profileForm.SignDocument(_activeStream, profile);
                 };
 
-                f.ShowDialog(this);
-                f.Dispose();
+                profileForm.ShowDialog(this);
+                profileForm.Dispose();
             }
         }
 
         private void btnDocumentProfileSettings_Click(object sender, EventArgs e)
         {
-            var f = BindingModule.CurrentKernel.Get<ProfileManagerForm>();
-            f.Closed += (o, args) =>
+            var profileManagerForm = BindingModule.CurrentKernel.Get<ProfileManagerForm>();
+            profileManagerForm.Closed += (o, args) =>
             {
                 ShowDocumentProfiles();
             };
 
-            f.ShowDialog(this);
-            f.Dispose();
+            profileManagerForm.ShowDialog(this);
+            profileManagerForm.Dispose();
         }
 
         private void btnEditMetadata_Click(object sender, EventArgs e)
         {
-            var f = BindingModule.CurrentKernel.Get<DocumentMetadataEditorForm>();
-            f.Document = _activeStream;
-            f.Closed += (o, args) =>
+            var metadataEditorForm = BindingModule.CurrentKernel.Get<DocumentMetadataEditorForm>();
+            metadataEditorForm.Document = _activeStream;
+            metadataEditorForm.Closed += (o, args) =>
             {
-                _metadata = f.Metadata;
+                _metadata = metadataEditorForm.Metadata;
             };
 
-            f.ShowDialog(this);
-            f.Dispose();
+            metadataEditorForm.ShowDialog(this);
+            metadataEditorForm.Dispose();
         }
 
         private void btnEditAllowed_Click(object sender, EventArgs e)
