@@ -39,7 +39,7 @@ namespace SOLLATRA.Desktop.UI
                     var downloadBaseUrl = System.Configuration.ConfigurationManager.AppSettings["DownloadBaseUrl"] ?? (BrandResolver.Name == "ZalmeVel" ? "https://downloads.example/signer" : "https://downloads.example/signer-partner");
                     using (var client = new HttpClient())
                     {
-                        var item = new
+                        var update = new
                         {
                             versionString = (await client.GetStringAsync($"{downloadBaseUrl}/Download/Version.txt")),
                             downloadLink = string.Empty
@@ -47,15 +47,15 @@ namespace SOLLATRA.Desktop.UI
 
                         // A version text that does not parse throws here and is swallowed below,
                         // so no update is offered.
-                        var newestVersion = new System.Version(item.versionString);
+                        var newestVersion = new System.Version(update.versionString);
                         var currentVersion = new System.Version(ProductVersion);
                         if (newestVersion > currentVersion)
                         {
                             // Anonymous types are immutable, so a new instance carries the
                             // download link built from the parsed version.
-                            item = new
+                            update = new
                             {
-                                item.versionString,
+                                update.versionString,
                                 downloadLink = $"{downloadBaseUrl}/Download/{newestVersion}/Setup.exe"
                             };
                             // The check runs after an await, so control is marshalled back to the
@@ -64,8 +64,8 @@ namespace SOLLATRA.Desktop.UI
                             {
                                 var form = new UpdateForm()
                                 {
-                                    DownloadUrl = item.downloadLink,
-                                    Version = item.versionString
+                                    DownloadUrl = update.downloadLink,
+                                    Version = update.versionString
                                 };
 
                                 form.ShowDialog();
@@ -135,12 +135,12 @@ namespace SOLLATRA.Desktop.UI
                 var signatures = await _documentValidator.Validate(_activeStream).ConfigureAwait(true);
                 var fields = await _fieldExtractor.GetAllFields(_activeStream, _cancellationTokenSource).ConfigureAwait(true);
 
-                foreach (var localField in fields)
+                foreach (var field in fields)
                 {
                     // Boxes are matched on both field index and emptiness, so a box is only
                     // updated from a field whose signed or empty state agrees with the one it was
                     // drawn for.
-                    var pictureBox = _fields.FirstOrDefault(p => p.Signature.FieldIndex.Equals(localField.FieldIndex) && p.Signature.IsEmpty.Equals(localField.IsEmpty));
+                    var pictureBox = _fields.FirstOrDefault(p => p.Signature.FieldIndex.Equals(field.FieldIndex) && p.Signature.IsEmpty.Equals(field.IsEmpty));
                     if (pictureBox == null)
                         continue;
 
@@ -153,18 +153,18 @@ namespace SOLLATRA.Desktop.UI
                     {
                         // A signed field the validator returned nothing for loses its box entirely
                         // instead of keeping the "processing" state.
-                        if (!signatures.ContainsKey(localField.FieldIndex) && !localField.IsEmpty)
+                        if (!signatures.ContainsKey(field.FieldIndex) && !field.IsEmpty)
                         {
                             _fields.Remove(pictureBox);
                             pictureBox.Hide();
                         }
-                        else if (!localField.IsEmpty)
+                        else if (!field.IsEmpty)
                         {
-                            var siginformation = signatures[localField.FieldIndex];
+                            var signatureInformation = signatures[field.FieldIndex];
 
-                            pictureBox.SignatureValidationDegree = siginformation.SignatureValidationDegree;
-                            pictureBox.ValidationMessages = siginformation.ValidationMessages;
-                            pictureBox.SigningCertificate = siginformation.Certificate;
+                            pictureBox.SignatureValidationDegree = signatureInformation.SignatureValidationDegree;
+                            pictureBox.ValidationMessages = signatureInformation.ValidationMessages;
+                            pictureBox.SigningCertificate = signatureInformation.Certificate;
                             pictureBox.Refresh();
                         }
 
