@@ -413,7 +413,7 @@ namespace SOLLATRA.Desktop.UI
         /// </summary>
         private void InOutputStart()
         {
-            ((Control)_startUpForm)?.Hide();
+            _startUpForm?.Hide();
             grpFile.Visibility = ElementVisibility.Collapsed;
             grpMetadata.Visibility = ElementVisibility.Collapsed;
             btnCertify.Visibility = ElementVisibility.Collapsed;
@@ -422,7 +422,7 @@ namespace SOLLATRA.Desktop.UI
 
         private void FetchAndOpenFromDigitalServices()
         {
-            ((Control)_startUpForm)?.Hide();
+            _startUpForm?.Hide();
             ShowLoading("Bezig met het ophalen van het PDF bestand");
             // Lets the loading bar paint before the blocking service call.
             Application.DoEvents();
