@@ -157,7 +157,7 @@ namespace SOLLATRA.Desktop.Tests
         [Fact]
         public async Task AddsADocumentTimestampAfterTheSignature()
         {
-            var stream = await Signed(d => (d.UseTrialTimestamp, d.TimestampServer) = (true, TimestampUrl.Value));
+            var stream = await Signed(d => (d.UseTrailTimestamp, d.TimestampServer) = (true, TimestampUrl.Value));
 
             var fields = Fields(stream);
             var names = fields.GetSignatureNames();

@@ -105,7 +105,7 @@ namespace SOLLATRA.Desktop.Signer
 
                 // A timestamp also needs a non-empty server address; otherwise it is skipped
                 // without error.
-                if (signatureData.UseTrialTimestamp && !string.IsNullOrEmpty(signatureData.TimestampServer) &&
+                if (signatureData.UseTrailTimestamp && !string.IsNullOrEmpty(signatureData.TimestampServer) &&
                     signatureData.SignatureType == SignatureType.Signature)
                     await _documentTimestamper.SetDocumentTimeStamp(signatureData.Stream, signatureData.TimestampServer);
             }

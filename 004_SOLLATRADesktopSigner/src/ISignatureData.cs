@@ -81,9 +81,9 @@ namespace SOLLATRA.Desktop.Signer
         bool EnableLongTermValidation { get; set; }
 
         /// <summary>
-        /// Gets or sets a flag that indicates that we want to use a trial number, for testing purposes.
+        /// Gets or sets a flag that indicates that a document timestamp (the timestamp trail) is added after signing.
         /// </summary>
-        bool UseTrialTimestamp { get; set; }
+        bool UseTrailTimestamp { get; set; }
 
         /// <summary>
         /// Gets or sets a flag that indicates that the image in the signature has a transparent background and have to mask it as such

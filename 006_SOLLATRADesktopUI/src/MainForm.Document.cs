@@ -710,7 +710,7 @@ namespace SOLLATRA.Desktop.UI
                             bool enableTimestampServerBool = enableTimestampServer == string.Empty ||
                                                          enableTimestampServer.Equals(bool.TrueString.ToLower());
 
-                            bool enableTimestampTrialBool = enableTimestampServerTrail != string.Empty &&
+                            bool enableTimestampTrailBool = enableTimestampServerTrail != string.Empty &&
                                                          enableTimestampServerTrail.Equals(bool.TrueString.ToLower());
 
                             await _documentSigner.Sign(new SignatureData
@@ -727,7 +727,7 @@ namespace SOLLATRA.Desktop.UI
                                 UseTimestamp = enableTimestampServerBool,
                                 TimestampServer = timestampUrl,
                                 EnableLongTermValidation = enableLongTermValidationBool,
-                                UseTrialTimestamp = enableTimestampTrialBool,
+                                UseTrailTimestamp = enableTimestampTrailBool,
                                 ImageTransparentBackground = transparentBackground,
                                 InvisibleSignature = invisibleSignature,
                                 TextSignatureProperties = textSignatureProperties,

@@ -203,7 +203,7 @@ namespace SOLLATRA.Desktop.UI
                                                                    bool.TrueString.ToLower());
                             var enableTimestampServerBool = enableTimestampServer == string.Empty ||
                                                             enableTimestampServer.Equals(bool.TrueString.ToLower());
-                            var enableTimestampTrialBool = enableTimestampServerTrail != string.Empty &&
+                            var enableTimestampTrailBool = enableTimestampServerTrail != string.Empty &&
                                                            enableTimestampServerTrail.Equals(bool.TrueString.ToLower());
                             var textSignatureProperties = _resizablePanel.DefaultImage?.TextSignatureProperties;
 
@@ -250,7 +250,7 @@ namespace SOLLATRA.Desktop.UI
                                                 UseTimestamp = enableTimestampServerBool,
                                                 TimestampServer = timestampUrl,
                                                 EnableLongTermValidation = enableLongTermValidationBool,
-                                                UseTrialTimestamp = enableTimestampTrialBool,
+                                                UseTrailTimestamp = enableTimestampTrailBool,
                                                 ImageTransparentBackground = chkTransparentBackground.Checked,
                                                 InvisibleSignature = chkNoImage.Checked,
                                                 TextSignatureProperties = textSignatureProperties,
@@ -308,7 +308,7 @@ namespace SOLLATRA.Desktop.UI
                                     UseTimestamp = enableTimestampServerBool,
                                     TimestampServer = timestampUrl,
                                     EnableLongTermValidation = enableLongTermValidationBool,
-                                    UseTrialTimestamp = enableTimestampTrialBool,
+                                    UseTrailTimestamp = enableTimestampTrailBool,
                                     ImageTransparentBackground = chkTransparentBackground.Checked,
                                     InvisibleSignature = chkNoImage.Checked,
                                     TextSignatureProperties = textSignatureProperties,

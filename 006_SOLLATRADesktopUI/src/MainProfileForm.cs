@@ -229,7 +229,7 @@ namespace SOLLATRA.Desktop.UI
                                                                  UseTimestamp = documentProfile.Signature.Timestamp.Enabled,
                                                                  TimestampServer = documentProfile.Signature.Timestamp.ServiceUri,
                                                                  EnableLongTermValidation = documentProfile.Signature.LongTermValidation.Enabled,
-                                                                 UseTrialTimestamp = documentProfile.Signature.ArchiveTimestamp.Enabled,
+                                                                 UseTrailTimestamp = documentProfile.Signature.ArchiveTimestamp.Enabled,
                                                                  ImageTransparentBackground = documentProfile.Signature.Appearance.Image.IsTranparent,
                                                                  InvisibleSignature = !documentProfile.Signature.Appearance.Image.Visible,
                                                                  TextSignatureProperties = null,
