@@ -131,10 +131,17 @@ namespace SOLLATRA.Desktop.Tests
             Assert.True(field.Signature.IsEmpty);
             Assert.Contains(field, ui.Form.pagePictureBox.Controls.Cast<Control>());
 
+            // The last page selected scrolls the list down; the next document and closing still paint it.
+            pages.SelectedIndex = 2;
             ui.AnswerFileDialog(PdfFile(2));
             Key(ui, Keys.Control | Keys.O);
             UiDriver.Pump(() => ui.Get<int>("_pageCount") == 2 && pages.Items.Count == 2);
             Assert.Empty(Fields(ui));
+            UiDriver.Settle();
+
+            UiDriver.Click(ui.Get<RadButtonElement>("btnClose"));
+            UiDriver.Settle();
+            Assert.Empty(pages.Items);
         });
 
         [Fact]
